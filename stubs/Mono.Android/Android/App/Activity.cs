@@ -1,0 +1,7 @@
+// Stand-in for Android.App.Activity of Mono.Android.
+namespace Android.App
+{
+	public partial class Activity : Android.Content.Context
+	{
+	}
+}
