@@ -18,7 +18,7 @@ namespace com.google.analytics.tracking.android
 
 		internal IDictionary<string, string> fields () => new Dictionary<string, string> {
 			["transactionId"] = transactionId,
-			["transactionTotal"] = (totalCostInMicros / 1e6).ToString (CultureInfo.InvariantCulture),
+			["transactionTotal"] = (totalCostInMicros / 1e6).ToString ("0.######", CultureInfo.InvariantCulture),
 		};
 
 		public sealed class Builder

@@ -312,10 +312,9 @@ namespace Android.Runtime
 			for (int i = 0; i < descriptors.Length; i++) {
 				while (descriptors [i] == '[')
 					i++;
-				bool array = i > 0 && descriptors [i - 1] == '[';
+				kinds.Add (i > 0 && descriptors [i - 1] == '[' ? 'L' : descriptors [i]);
 				if (descriptors [i] == 'L')
 					i = descriptors.IndexOf (';', i);
-				kinds.Add (array ? 'L' : descriptors [i]);
 			}
 			return kinds.ToArray ();
 		}
