@@ -233,7 +233,7 @@ namespace Android.Runtime
 
 		static IEnumerable<Assembly> Assemblies () => AppDomain.CurrentDomain.GetAssemblies ().Where (a => !a.IsDynamic);
 
-		static IEnumerable<Type> TypesOf (Assembly a)
+		internal static IEnumerable<Type> TypesOf (Assembly a)
 		{
 			try {
 				return a.GetTypes ();

@@ -50,7 +50,7 @@ namespace Android.Content.Res
 		/// <summary>The app's Resource class: in the context's own assembly, else in the assembly that holds the app.</summary>
 		static Type AppResourceClass (Assembly own)
 		{
-			static Type In (Assembly a) => a.GetTypes ().FirstOrDefault (t => t.Name == "Resource" && t.IsClass && !t.IsNested && t.GetNestedType ("Id") != null);
+			static Type In (Assembly a) => JavaVM.TypesOf (a).FirstOrDefault (t => t.Name == "Resource" && t.IsClass && !t.IsNested && t.GetNestedType ("Id") != null);
 			return In (own) ?? AppDomain.CurrentDomain.GetAssemblies ()
 				.Where (a => !a.IsDynamic && a.GetReferencedAssemblies ().Any (n => n.Name == "Mono.Android"))
 				.Select (In).FirstOrDefault (t => t != null);
