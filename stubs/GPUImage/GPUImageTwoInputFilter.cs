@@ -45,13 +45,14 @@ void main()
 
 		protected override unsafe void OnDrawArraysPre ()
 		{
-			if (texture2 == 0 && bitmap != null)
-				texture2 = Gl.NewTexture (bitmap.Width, bitmap.Height, bitmap.ToRgbaPremul ());
 			uint attrib = (uint)Gl.glGetAttribLocation (Program, "inputTextureCoordinate2");
 			fixed (float* coordinate = textureCoordinates2)
 				Gl.glVertexAttribPointer (attrib, 2, Gl.Float, false, 0, coordinate);
 			Gl.glEnableVertexAttribArray (attrib);
+			// Unit 3 is active before the upload binds the new texture, so input 1 stays on unit 0.
 			Gl.glActiveTexture (Gl.Texture0 + 3);
+			if (texture2 == 0 && bitmap != null)
+				texture2 = Gl.NewTexture (bitmap.Width, bitmap.Height, bitmap.ToRgbaPremul ());
 			Gl.glBindTexture (Gl.Texture2D, texture2);
 			Gl.glUniform1i (Gl.glGetUniformLocation (Program, "inputImageTexture2"), 3);
 			Gl.glActiveTexture (Gl.Texture0);
