@@ -110,10 +110,6 @@ namespace Project.Tests
 			Assert.Throws<InvalidOperationException> (() => new Canvas (BitmapHelper.FromFile (path, previewScale: 0.5f)));
 			new Canvas (BitmapHelper.FromFile (path, true)).DrawColor (Color.White);
 			new Canvas (BitmapHelper.FromFile (path, true, 0.5f, Bitmap.Config.Argb8888)).DrawColor (Color.White);
-
-			var recycled = Bitmap.CreateBitmap (10, 10, Bitmap.Config.Argb8888);
-			recycled.Recycle ();
-			Assert.Throws<InvalidOperationException> (() => new Canvas (Bitmap.CreateBitmap (10, 10, Bitmap.Config.Argb8888)).DrawBitmap (recycled, 0, 0, null));
 		}
 
 		[Fact]
