@@ -1,0 +1,27 @@
+// Stand-in for Android.Widget.Toast of Mono.Android: a short message that the device shows over the screen.
+using Android.Content;
+
+namespace Android.Widget
+{
+	public class Toast : Java.Lang.Object
+	{
+		Toast (string text, ToastLength duration)
+		{
+			Text = text;
+			Duration = duration;
+		}
+
+		public string Text { get; }
+		public ToastLength Duration { get; }
+
+		public static Toast MakeText (Context context, string text, ToastLength duration)
+		{
+			return new Toast (text, duration);
+		}
+
+		public void Show ()
+		{
+			Android.App.DeviceHost.Current?.ShowToast (this);
+		}
+	}
+}
