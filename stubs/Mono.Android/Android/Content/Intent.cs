@@ -121,7 +121,7 @@ namespace Android.Content
 		public string ClassName { get; }
 	}
 
-	public class ActivityNotFoundException : Android.Util.AndroidRuntimeException
+	public class ActivityNotFoundException : Java.Lang.Throwable
 	{
 		public ActivityNotFoundException (string name) : base (name)
 		{

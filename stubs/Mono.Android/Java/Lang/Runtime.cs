@@ -25,7 +25,7 @@ namespace Java.Lang
 		/// <summary>The memory the heap holds now.</summary>
 		public long TotalMemory ()
 		{
-			return GC.GetGCMemoryInfo ().HeapSizeBytes;
+			return GC.GetTotalMemory (false);
 		}
 	}
 }
