@@ -150,7 +150,7 @@ namespace Android.App
 
 		public View FindViewById (int id)
 		{
-			return Decor.FindViewById (id);
+			return id == View.NoId ? null : Decor.Find (id);
 		}
 
 		public T FindViewById<T> (int id) where T : View

@@ -107,6 +107,12 @@ namespace Android.App
 			return activity.FindViewById (res.Id (id));
 		}
 
+		/// <summary>The shown text view or button with exactly this text in the app's topmost activity (the topmost such), or null.</summary>
+		public View FindByText (string text)
+		{
+			return Shown<TextView> ().LastOrDefault (v => v.Text == text);
+		}
+
 		public void Tap (string id)
 		{
 			Tap (Find (id) ?? throw new ArgumentException ("No view " + id + " on the screen", nameof (id)));
@@ -115,6 +121,8 @@ namespace Android.App
 		/// <summary>A finger down and up at the view's centre: whatever is on top there takes it, as on a device.</summary>
 		public void Tap (View view)
 		{
+			if (view == null)
+				throw new ArgumentNullException (nameof (view));
 			Drive (() => {
 				if (menu != null || other != null) {
 					TouchOutside ();
@@ -348,7 +356,7 @@ namespace Android.App
 
 		void Touch (float [] [] frames)
 		{
-			var decor = Activity.Decor;
+			var decor = Activity?.Decor ?? throw new InvalidOperationException ("The app has finished");
 			long down = uptime.ElapsedMilliseconds;
 			int fingers = frames [0].Length / 2;
 			void Send (MotionEventActions action, float [] at, int count)

@@ -172,16 +172,7 @@ namespace Android.Views
 			ParentGroup?.MoveToFront (this);
 		}
 
-		public View FindViewById (int id)
-		{
-			return id == NoId ? null : Find (id);
-		}
-
-		public T FindViewById<T> (int id) where T : View
-		{
-			return (T)FindViewById (id);
-		}
-
+		/// <summary>The first view of this tree, depth first, with the id.</summary>
 		internal virtual View Find (int id)
 		{
 			return Id == id ? this : null;
