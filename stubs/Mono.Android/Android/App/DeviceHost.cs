@@ -2,8 +2,8 @@
 // device folder, launches the app's MainLauncher activity, runs the activity lifecycle and the UI thread's
 // queue, passes taps, touches and back presses to the screen, plays the other apps (gallery, camera, browser,
 // mail) and keeps what the screen shows (the newest SurfaceView frame, toasts, intents sent to other apps).
-// The thread that calls a method of the host is the UI thread while the call lasts: posts from other threads
-// (RunOnUiThread, StartActivity, Finish) wait in the queue and run there.
+// The thread that calls a method of the host is the UI thread while the call lasts: posts (RunOnUiThread from
+// other threads, StartActivity, Finish) wait in the queue until a call runs them.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -36,7 +36,7 @@ namespace Android.App
 		readonly List<string> toasts = new List<string> ();
 		readonly List<Intent> sentIntents = new List<Intent> ();
 		readonly Stopwatch uptime = Stopwatch.StartNew ();
-		int uiThread;
+		int uiThread = -1;
 		PopupMenu menu;
 		(string name, Intent intent, Activity caller, int requestCode)? other;
 
@@ -51,7 +51,6 @@ namespace Android.App
 				System.Environment.SetEnvironmentVariable (variable, path);
 			}
 			PackageManager = new PackageManager (this);
-			uiThread = System.Environment.CurrentManagedThreadId;
 			Current = this;
 			Application.Context = new Application ();
 		}
@@ -327,10 +326,15 @@ namespace Android.App
 
 		void Drive (Action action)
 		{
+			int outer = uiThread;
 			uiThread = System.Environment.CurrentManagedThreadId;
-			Pump ();
-			action ();
-			Pump ();
+			try {
+				Pump ();
+				action ();
+				Pump ();
+			} finally {
+				uiThread = outer;
+			}
 		}
 
 		void Pump ()

@@ -1,8 +1,6 @@
-// Stand-in for Android.Util.DisplayMetrics, DisplayMetricsDensity, ComplexUnitType and IAttributeSet of Mono.Android.
+// Stand-in for Android.Util.DisplayMetrics, ComplexUnitType and IAttributeSet of Mono.Android.
 namespace Android.Util
 {
-	public enum DisplayMetricsDensity { Low = 120, Medium = 160, High = 240, Xhigh = 320 }
-
 	public enum ComplexUnitType { Px = 0, Dip = 1, Sp = 2, Pt = 3, In = 4, Mm = 5 }
 
 	public class DisplayMetrics : Java.Lang.Object
@@ -11,9 +9,6 @@ namespace Android.Util
 		public int HeightPixels;
 		public float Density;
 		public float ScaledDensity;
-		public DisplayMetricsDensity DensityDpi;
-		public float Xdpi;
-		public float Ydpi;
 	}
 
 	/// <summary>The attributes of one element of a layout file, as the inflater hands them to a view's constructor.</summary>

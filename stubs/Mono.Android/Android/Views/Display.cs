@@ -27,8 +27,6 @@ namespace Android.Views
 			outMetrics.HeightPixels = ScreenHeight;
 			outMetrics.Density = 1;
 			outMetrics.ScaledDensity = 1;
-			outMetrics.DensityDpi = DisplayMetricsDensity.Medium;
-			outMetrics.Xdpi = outMetrics.Ydpi = 160;
 		}
 	}
 

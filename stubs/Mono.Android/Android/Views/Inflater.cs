@@ -34,7 +34,7 @@ namespace Android.Views
 		{
 			var res = AppResources.Of (context);
 			return XDocument.Load (res.File ("menu", "Menu", menuId)).Root.Descendants ("item")
-				.Select (e => (IMenuItem)new MenuItem (res.Id ((string)e.Attribute (android + "id")), Text (context, res, (string)e.Attribute (android + "title"))))
+				.Select (e => (IMenuItem)new MenuItem (e.Attribute (android + "id") == null ? View.NoId : res.Id ((string)e.Attribute (android + "id")), Text (context, res, (string)e.Attribute (android + "title"))))
 				.ToList ();
 		}
 

@@ -14,10 +14,7 @@ namespace Android.Widget
 		public PopupMenu (Context context, View anchor)
 		{
 			this.context = context;
-			Anchor = anchor;
 		}
-
-		internal View Anchor { get; }
 		internal List<IMenuItem> Items { get; } = new List<IMenuItem> ();
 
 		public event EventHandler<MenuItemClickEventArgs> MenuItemClick;

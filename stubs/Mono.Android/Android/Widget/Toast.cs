@@ -11,8 +11,8 @@ namespace Android.Widget
 			Duration = duration;
 		}
 
-		public string Text { get; }
-		public ToastLength Duration { get; }
+		internal string Text { get; }
+		internal ToastLength Duration { get; }
 
 		public static Toast MakeText (Context context, string text, ToastLength duration)
 		{
