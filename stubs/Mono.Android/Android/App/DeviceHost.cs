@@ -40,16 +40,19 @@ namespace Android.App
 		PopupMenu menu;
 		(string name, Intent intent, Activity caller, int requestCode)? other;
 
-		/// <summary>Boots the device folder: sdcard/ is the external storage, data/files the home (personal)
-		/// folder, data/cache the temp folder; the host becomes Current and the application context is set.</summary>
+		/// <summary>Boots the device folder (made if missing): sdcard/ is the external storage, data/files the home
+		/// and personal folder, data/cache the temp folder; the host becomes Current and the application context is set.</summary>
 		public DeviceHost (string deviceDir)
 		{
 			DeviceDir = System.IO.Path.GetFullPath (deviceDir);
-			foreach (var (variable, dir) in new [] { ("EXTERNAL_STORAGE", "sdcard"), ("HOME", "data/files"), ("TMPDIR", "data/cache") }) {
+			foreach (var (variable, dir) in new [] { ("EXTERNAL_STORAGE", "sdcard"), ("HOME", "data/files"), ("TMPDIR", "data/cache"), ("XDG_CONFIG_HOME", "data/config") }) {
 				var path = System.IO.Path.Combine (DeviceDir, dir);
 				Directory.CreateDirectory (path);
 				System.Environment.SetEnvironmentVariable (variable, path);
 			}
+			// .NET takes the personal folder from the XDG documents folder (HOME alone gives none), so that names data/files.
+			File.WriteAllText (System.IO.Path.Combine (DeviceDir, "data/config/user-dirs.dirs"),
+				"XDG_DOCUMENTS_DIR=\"" + System.IO.Path.Combine (DeviceDir, "data/files") + "\"\n");
 			PackageManager = new PackageManager (this);
 			Current = this;
 			Application.Context = new Application ();
