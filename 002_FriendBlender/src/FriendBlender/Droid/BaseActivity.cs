@@ -246,7 +246,7 @@ namespace FriendBlender.Droid {
         }
 
         static void UpdateArrowVisibility(RelativeLayout mainLayout, Tutorial activeTutorial, Context context, Display display) {
-            if (activeTutorial != null && activeTutorial.Arrow != ArrowPointingTo.None) {
+            if (activeTutorial != null && activeTutorial.Arrow != ArrowPosition.None) {
                 if (arrow != null) {
                     arrow.RecycleImages();
                     arrow = null;

@@ -71,6 +71,9 @@ namespace FriendBlender.Droid
 			// aapt resource value: 0x7f06000a
 			public const int buttonborderdisabled = 2131099658;
 			
+			// aapt resource value: 0x7f060017
+			public const int face_border = 2131099671;
+			
 			// aapt resource value: 0x7f060010
 			public const int fontBlack = 2131099664;
 			
@@ -253,6 +256,9 @@ namespace FriendBlender.Droid
 			// aapt resource value: 0x7f090016
 			public const int FacePosition_toolbar2 = 2131296278;
 			
+			// aapt resource value: 0x7f090028
+			public const int MyView = 2131296296;
+			
 			// aapt resource value: 0x7f090011
 			public const int TooltipButton = 2131296273;
 			
@@ -268,11 +274,65 @@ namespace FriendBlender.Droid
 			// aapt resource value: 0x7f09000f
 			public const int TooltipTipLayout = 2131296271;
 			
+			// aapt resource value: 0x7f090029
+			public const int addFaceBtnOpen = 2131296297;
+			
+			// aapt resource value: 0x7f09002a
+			public const int btLeft = 2131296298;
+			
+			// aapt resource value: 0x7f09002b
+			public const int btRight = 2131296299;
+			
+			// aapt resource value: 0x7f09002c
+			public const int btnBack = 2131296300;
+			
+			// aapt resource value: 0x7f09002d
+			public const int btnFace = 2131296301;
+			
+			// aapt resource value: 0x7f09002e
+			public const int btnRedoAction = 2131296302;
+			
+			// aapt resource value: 0x7f09002f
+			public const int btnSmile = 2131296303;
+			
+			// aapt resource value: 0x7f090030
+			public const int btnUndoAction = 2131296304;
+			
+			// aapt resource value: 0x7f090031
+			public const int buyNowButton = 2131296305;
+			
+			// aapt resource value: 0x7f090032
+			public const int camOption = 2131296306;
+			
+			// aapt resource value: 0x7f090033
+			public const int cropBackBtn = 2131296307;
+			
+			// aapt resource value: 0x7f090034
+			public const int cropBtn = 2131296308;
+			
+			// aapt resource value: 0x7f090035
+			public const int exportButton = 2131296309;
+			
+			// aapt resource value: 0x7f090036
+			public const int exportEmailOption = 2131296310;
+			
+			// aapt resource value: 0x7f090037
+			public const int exportGalleryOption = 2131296311;
+			
 			// aapt resource value: 0x7f090023
 			public const int exportMenu_email = 2131296291;
 			
 			// aapt resource value: 0x7f090022
 			public const int exportMenu_gallery = 2131296290;
+			
+			// aapt resource value: 0x7f090038
+			public const int faceCropLayout = 2131296312;
+			
+			// aapt resource value: 0x7f090039
+			public const int galleryOption = 2131296313;
+			
+			// aapt resource value: 0x7f09003a
+			public const int imgOptionsBtn = 2131296314;
 			
 			// aapt resource value: 0x7f090024
 			public const int imgPickerMenu_camera = 2131296292;
@@ -319,14 +379,74 @@ namespace FriendBlender.Droid
 			// aapt resource value: 0x7f09000b
 			public const int main_toolbarTrial = 2131296267;
 			
+			// aapt resource value: 0x7f09003b
+			public const int maskImg = 2131296315;
+			
+			// aapt resource value: 0x7f09003c
+			public const int maskImgList = 2131296316;
+			
+			// aapt resource value: 0x7f09003d
+			public const int newCompBtn = 2131296317;
+			
+			// aapt resource value: 0x7f09003e
+			public const int popupCamera = 2131296318;
+			
+			// aapt resource value: 0x7f09003f
+			public const int popupFromLibrary = 2131296319;
+			
+			// aapt resource value: 0x7f090040
+			public const int popupTakeFromBg = 2131296320;
+			
+			// aapt resource value: 0x7f090041
+			public const int previewView = 2131296321;
+			
+			// aapt resource value: 0x7f090042
+			public const int recentFaces = 2131296322;
+			
+			// aapt resource value: 0x7f090043
+			public const int relLayout = 2131296323;
+			
 			// aapt resource value: 0x7f090018
 			public const int relativeLayout1 = 2131296280;
+			
+			// aapt resource value: 0x7f090044
+			public const int tbTopMessage = 2131296324;
 			
 			// aapt resource value: 0x7f090001
 			public const int toolbar = 2131296257;
 			
 			// aapt resource value: 0x7f090003
 			public const int toolbartextViewRight = 2131296259;
+			
+			// aapt resource value: 0x7f090045
+			public const int tooltipBackgroundButton = 2131296325;
+			
+			// aapt resource value: 0x7f090046
+			public const int tooltipButton = 2131296326;
+			
+			// aapt resource value: 0x7f090047
+			public const int tooltipCloseBtn = 2131296327;
+			
+			// aapt resource value: 0x7f090048
+			public const int tooltipHolder = 2131296328;
+			
+			// aapt resource value: 0x7f090049
+			public const int tooltipNextBtn = 2131296329;
+			
+			// aapt resource value: 0x7f09004a
+			public const int tooltipText = 2131296330;
+			
+			// aapt resource value: 0x7f09004b
+			public const int tooltipTxt = 2131296331;
+			
+			// aapt resource value: 0x7f09004c
+			public const int tooltipViewFaceCrop = 2131296332;
+			
+			// aapt resource value: 0x7f09004d
+			public const int trialOverlay = 2131296333;
+			
+			// aapt resource value: 0x7f09004e
+			public const int tutorialToggle = 2131296334;
 			
 			static Id()
 			{
@@ -341,6 +461,12 @@ namespace FriendBlender.Droid
 		public class Layout
 		{
 			
+			// aapt resource value: 0x7f030003
+			public const int Composition = 2130903043;
+			
+			// aapt resource value: 0x7f030004
+			public const int FaceCrop = 2130903044;
+			
 			// aapt resource value: 0x7f030000
 			public const int FaceCropLayout = 2130903040;
 			
@@ -349,6 +475,9 @@ namespace FriendBlender.Droid
 			
 			// aapt resource value: 0x7f030002
 			public const int Main = 2130903042;
+			
+			// aapt resource value: 0x7f030005
+			public const int Position = 2130903045;
 			
 			static Layout()
 			{
@@ -366,11 +495,20 @@ namespace FriendBlender.Droid
 			// aapt resource value: 0x7f080000
 			public const int exportMenu = 2131230720;
 			
+			// aapt resource value: 0x7f080003
+			public const int export_menu = 2131230723;
+			
 			// aapt resource value: 0x7f080001
 			public const int imgPickerMenu = 2131230721;
 			
+			// aapt resource value: 0x7f080004
+			public const int insertfacepopupmenu = 2131230724;
+			
 			// aapt resource value: 0x7f080002
 			public const int mainMenu = 2131230722;
+			
+			// aapt resource value: 0x7f080005
+			public const int newComp_menu = 2131230725;
 			
 			static Menu()
 			{
