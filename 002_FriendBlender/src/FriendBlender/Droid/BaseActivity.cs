@@ -13,6 +13,7 @@ using Android.Graphics;
 using Android.Provider;
 using Android.Views.Animations;
 using Android.Media;
+using Android.OS;
 
 using Java.Lang;
 using Java.IO;

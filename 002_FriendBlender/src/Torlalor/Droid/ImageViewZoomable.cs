@@ -47,16 +47,15 @@ namespace Torlalor.Droid
 
 		public void ResetTransform ()
 		{
-			zoom.Reset ();
+			zoom.SetScale (1f, 1f);
 			Invalidate ();
 		}
 
 		protected override void OnDraw (Canvas canvas)
 		{
-			canvas.Save ();
+			// Android restores the canvas after each view draws, so the zoom stays with this view.
 			canvas.Concat (zoom);
 			base.OnDraw (canvas);
-			canvas.Restore ();
 		}
 	}
 }
