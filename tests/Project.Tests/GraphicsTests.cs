@@ -17,7 +17,7 @@ namespace Project.Tests
 		static readonly SKColor Red = new SKColor (230, 20, 20), Blue = new SKColor (20, 40, 220);
 
 		/// <summary>Writes an image file of the given size and colours (PNG, or JPEG with an EXIF orientation).</summary>
-		static string Image (int width, int height, Func<int, int, SKColor> color, int exifOrientation = 0)
+		internal static string Image (int width, int height, Func<int, int, SKColor> color, int exifOrientation = 0)
 		{
 			var path = Path.Combine (TestDevice.Root, Guid.NewGuid ().ToString ("N") + (exifOrientation > 0 ? ".jpg" : ".png"));
 			using (var bmp = new SKBitmap (width, height)) {

@@ -428,7 +428,8 @@ namespace FriendBlender.Droid {
             var displaySize = new Point();
             WindowManager.DefaultDisplay.GetSize(displaySize);
 
-            if (trialScreen == null) {
+            // A screen that sets its content view again on resume has dropped the one made before.
+            if (trialScreen == null || !trialScreen.IsAttachedToWindow) {
 
                 trialScreen = new LinearLayout(this);
                 trialScreen.Clickable = true;
