@@ -13,6 +13,7 @@ using Android.Graphics;
 using Android.Provider;
 using Android.Views.Animations;
 using Android.Media;
+using Android.OS;
 
 using Java.Lang;
 using Java.IO;
@@ -246,7 +247,7 @@ namespace FriendBlender.Droid {
         }
 
         static void UpdateArrowVisibility(RelativeLayout mainLayout, Tutorial activeTutorial, Context context, Display display) {
-            if (activeTutorial != null && activeTutorial.Arrow != ArrowPointingTo.None) {
+            if (activeTutorial != null && activeTutorial.Arrow != ArrowPosition.None) {
                 if (arrow != null) {
                     arrow.RecycleImages();
                     arrow = null;
@@ -427,7 +428,8 @@ namespace FriendBlender.Droid {
             var displaySize = new Point();
             WindowManager.DefaultDisplay.GetSize(displaySize);
 
-            if (trialScreen == null) {
+            // A screen that sets its content view again on resume has dropped the one made before.
+            if (trialScreen == null || !trialScreen.IsAttachedToWindow) {
 
                 trialScreen = new LinearLayout(this);
                 trialScreen.Clickable = true;
