@@ -13,6 +13,7 @@ using Android.Graphics;
 using Android.Provider;
 using Android.Views.Animations;
 using Android.Media;
+using Android.OS;
 
 using Java.Lang;
 using Java.IO;
@@ -246,7 +247,7 @@ namespace FriendBlender.Droid {
         }
 
         static void UpdateArrowVisibility(RelativeLayout mainLayout, Tutorial activeTutorial, Context context, Display display) {
-            if (activeTutorial != null && activeTutorial.Arrow != ArrowPointingTo.None) {
+            if (activeTutorial != null && activeTutorial.Arrow != ArrowPosition.None) {
                 if (arrow != null) {
                     arrow.RecycleImages();
                     arrow = null;
