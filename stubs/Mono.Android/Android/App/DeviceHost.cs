@@ -209,6 +209,16 @@ namespace Android.App
 			});
 		}
 
+		/// <summary>The user goes to the launcher: the app's topmost activity pauses and stops (it is not destroyed).</summary>
+		public void Home ()
+		{
+			Drive (() => {
+				menu = null;
+				if (other == null)
+					Activity?.MoveTo (Activity.State.Stopped);
+			});
+		}
+
 		/// <summary>Answers the gallery with a content:// Uri of the file, or the camera by copying the file to its EXTRA_OUTPUT.</summary>
 		public void Pick (string file)
 		{
@@ -476,9 +486,9 @@ namespace Android.App
 		{
 			lock (sentIntents)
 				sentIntents.Add (intent);
-			IntentSent?.Invoke (intent);
 			menu = null;
 			other = (name, intent, caller, requestCode);
+			IntentSent?.Invoke (intent);
 			caller.MoveTo (Activity.State.Stopped);
 		}
 
