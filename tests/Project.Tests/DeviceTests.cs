@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace Project.Tests
@@ -9,7 +10,7 @@ namespace Project.Tests
 	public class DeviceTests
 	{
 		[Fact]
-		public void DeviceBootsTheAppAndTakesCommands ()
+		public async Task DeviceBootsTheAppAndTakesCommands ()
 		{
 			var start = new ProcessStartInfo (Environment.GetEnvironmentVariable ("DOTNET_HOST_PATH") ?? "dotnet") {
 				RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true,
@@ -23,7 +24,7 @@ namespace Project.Tests
 			var output = device.StandardOutput.ReadToEnd ();
 			Assert.True (device.WaitForExit (60000), output);
 			Assert.Equal (0, device.ExitCode);
-			Assert.Equal ("", errors.Result);
+			Assert.Equal ("", await errors);
 			Assert.Contains ("MainActivity\n", output);
 			Assert.Contains ("Button newCompBtn visible \"Select New Image\"\n", output);
 			Assert.Contains ("Button exportButton visible disabled \"Save\"\n", output);
