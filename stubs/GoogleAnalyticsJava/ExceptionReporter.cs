@@ -33,18 +33,18 @@ namespace com.google.analytics.tracking.android
 
 		public void uncaughtException (Thread thread, Throwable throwable)
 		{
-			tracker.sendException (describe (exceptionParser, thread, throwable), true);
+			tracker.sendException (describe (exceptionParser, thread?.Name, throwable), true);
 			JavaVM.Call (serviceManager, "dispatch", "()V");
 			if (originalHandler != null)
 				JavaVM.Call (originalHandler, "uncaughtException", "(Ljava/lang/Thread;Ljava/lang/Throwable;)V", thread, throwable);
 		}
 
 		/// <summary>The description of a throwable: the parser's (a Java object or a managed peer), else the standard one.</summary>
-		internal static string describe (object parser, Thread thread, Throwable throwable)
+		internal static string describe (object parser, string threadName, Throwable throwable)
 		{
 			if (parser != null)
-				return (string) JavaVM.Call (parser, "getDescription", "(Ljava/lang/String;Ljava/lang/Throwable;)Ljava/lang/String;", thread.Name, throwable);
-			return JavaVM.ClassName (throwable) + ": " + throwable.Message + " {" + thread.Name + "}";
+				return (string) JavaVM.Call (parser, "getDescription", "(Ljava/lang/String;Ljava/lang/Throwable;)Ljava/lang/String;", threadName, throwable);
+			return JavaVM.ClassName (throwable) + ": " + throwable.Message + " {" + threadName + "}";
 		}
 	}
 }

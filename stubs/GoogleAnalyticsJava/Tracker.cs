@@ -121,10 +121,10 @@ namespace com.google.analytics.tracking.android
 		public IDictionary<string, string> constructException (string description, bool fatal)
 			=> hit ("exDescription", description, "exFatal", flag (fatal));
 
-		/// <summary>An exception hit for a throwable: described by the tracker's exception parser, or the standard one,
-		/// unless a description is given.</summary>
-		public IDictionary<string, string> constructRawException (string description, Throwable thrown, bool fatal)
-			=> hit ("exDescription", description ?? ExceptionReporter.describe (exceptionParser, Java.Lang.Thread.CurrentThread (), thrown),
+		/// <summary>An exception hit for a throwable that the named thread got: described by the tracker's exception
+		/// parser, or the standard one.</summary>
+		public IDictionary<string, string> constructRawException (string threadName, Throwable thrown, bool fatal)
+			=> hit ("exDescription", ExceptionReporter.describe (exceptionParser, threadName, thrown),
 				"rawException", JavaVM.ClassName (thrown) + ": " + thrown.Message, "exFatal", flag (fatal));
 
 		public IDictionary<string, string> constructSocial (string network, string action, string target)
@@ -182,7 +182,7 @@ namespace com.google.analytics.tracking.android
 
 		public void sendEvent (string category, string action, string label, long? value) => send ("event", constructEvent (category, action, label, value));
 		public void sendException (string description, bool fatal) => send ("exception", constructException (description, fatal));
-		public void sendException (string description, Throwable thrown, bool fatal) => send ("exception", constructRawException (description, thrown, fatal));
+		public void sendException (string threadName, Throwable thrown, bool fatal) => send ("exception", constructRawException (threadName, thrown, fatal));
 		public void sendSocial (string network, string action, string target) => send ("social", constructSocial (network, action, target));
 		public void sendTiming (string category, long interval, string name, string label) => send ("timing", constructTiming (category, interval, name, label));
 		public void sendTransaction (Transaction transaction) => send ("tran", constructTransaction (transaction));
@@ -192,7 +192,7 @@ namespace com.google.analytics.tracking.android
 		public void trackView (string appScreen) => sendView (appScreen);
 		public void trackEvent (string category, string action, string label, long? value) => sendEvent (category, action, label, value);
 		public void trackException (string description, bool fatal) => sendException (description, fatal);
-		public void trackException (string description, Throwable thrown, bool fatal) => sendException (description, thrown, fatal);
+		public void trackException (string threadName, Throwable thrown, bool fatal) => sendException (threadName, thrown, fatal);
 		public void trackSocial (string network, string action, string target) => sendSocial (network, action, target);
 		public void trackTiming (string category, long interval, string name, string label) => sendTiming (category, interval, name, label);
 		public void trackTransaction (Transaction transaction) => sendTransaction (transaction);

@@ -60,19 +60,16 @@ namespace Project.Tests
 			tracker.SendException ("Disk full", false);
 			Assert.Equal (("Disk full", "0"), (Last ("UA-EXCEPTION") ["exDescription"], Last ("UA-EXCEPTION") ["exFatal"]));
 
-			var thread = Java.Lang.Thread.CurrentThread ().Name;
-			tracker.SendException (null, new Java.Lang.Throwable ("boom"), true);
-			Assert.Equal ("java.lang.Throwable: boom {" + thread + "}", Last ("UA-EXCEPTION") ["exDescription"]);
+			tracker.SendException ("worker", new Java.Lang.Throwable ("boom"), true);
+			Assert.Equal ("java.lang.Throwable: boom {worker}", Last ("UA-EXCEPTION") ["exDescription"]);
 
 			var parser = new Parser ();
 			tracker.ExceptionParser = parser;
 			Assert.Same (parser, tracker.ExceptionParser);
-			tracker.TrackException (null, new Java.Lang.Throwable ("bang"), true);
+			tracker.TrackException ("worker", new Java.Lang.Throwable ("bang"), true);
 			var hit = Last ("UA-EXCEPTION");
-			Assert.Equal ("parsed bang on " + thread, hit ["exDescription"]);
+			Assert.Equal ("parsed bang on worker", hit ["exDescription"]);
 			Assert.Equal (("java.lang.Throwable: bang", "1", "exception"), (hit ["rawException"], hit ["exFatal"], hit ["hitType"]));
-			tracker.SendException ("given", new Java.Lang.Throwable ("x"), false);
-			Assert.Equal ("given", Last ("UA-EXCEPTION") ["exDescription"]);
 		}
 
 		[Fact]
@@ -157,7 +154,7 @@ namespace Project.Tests
 			var cases = new (string Type, Func<IDictionary<string, string>> Construct, Action Send) [] {
 				("event", () => tracker.ConstructEvent ("c", "a", "l", new Java.Lang.Long (1)), () => tracker.SendEvent ("c", "a", "l", new Java.Lang.Long (1))),
 				("exception", () => tracker.ConstructException ("d", true), () => tracker.SendException ("d", true)),
-				("exception", () => tracker.ConstructRawException (null, throwable, false), () => tracker.SendException (null, throwable, false)),
+				("exception", () => tracker.ConstructRawException ("worker", throwable, false), () => tracker.SendException ("worker", throwable, false)),
 				("social", () => tracker.ConstructSocial ("n", "a", "t"), () => tracker.SendSocial ("n", "a", "t")),
 				("timing", () => tracker.ConstructTiming ("c", 5, "n", "l"), () => tracker.SendTiming ("c", 5, "n", "l")),
 				("tran", () => tracker.ConstructTransaction (transaction), () => tracker.SendTransaction (transaction)),
