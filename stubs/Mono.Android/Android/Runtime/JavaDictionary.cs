@@ -45,6 +45,6 @@ namespace Android.Runtime
 		static object ToJava (object value) => value is IJavaObject peer ? JavaVM.Deref (peer.Handle) : value;
 
 		static Type JavaType (Type type) => type == typeof (Java.Lang.Integer) ? typeof (int) : type == typeof (Java.Lang.Long) ? typeof (long)
-			: type == typeof (Java.Lang.Boolean) ? typeof (bool) : type == typeof (string) ? typeof (string) : typeof (object);
+			: type == typeof (string) ? typeof (string) : typeof (object);
 	}
 }

@@ -10,6 +10,7 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
+using System.Text.RegularExpressions;
 
 namespace Android.Runtime
 {
@@ -44,8 +45,7 @@ namespace Android.Runtime
 		static readonly Dictionary<string, Type> builtins = new () {
 			["java/lang/Object"] = typeof (object), ["java/lang/String"] = typeof (string),
 			["java/lang/Long"] = typeof (long), ["java/lang/Integer"] = typeof (int),
-			["java/lang/Boolean"] = typeof (bool), ["java/lang/Double"] = typeof (double),
-			["java/util/Map"] = typeof (System.Collections.IDictionary),
+			["java/lang/Boolean"] = typeof (bool),
 		};
 
 		// --- references
@@ -252,8 +252,6 @@ namespace Android.Runtime
 			foreach (var b in builtins)
 				if (b.Value == type)
 					return b.Key;
-			if (type.IsGenericType && type.GetGenericTypeDefinition () == typeof (Dictionary<,>))
-				return "java/util/HashMap";
 			return type.FullName.Replace ('.', '/').Replace ('+', '$');
 		}
 
@@ -306,18 +304,7 @@ namespace Android.Runtime
 		}
 
 		/// <summary>The kinds of a descriptor list: the primitive letter, or L for any object (arrays included).</summary>
-		static char[] Kinds (string descriptors)
-		{
-			var kinds = new List<char> ();
-			for (int i = 0; i < descriptors.Length; i++) {
-				while (descriptors [i] == '[')
-					i++;
-				kinds.Add (i > 0 && descriptors [i - 1] == '[' ? 'L' : descriptors [i]);
-				if (descriptors [i] == 'L')
-					i = descriptors.IndexOf (';', i);
-			}
-			return kinds.ToArray ();
-		}
+		static char[] Kinds (string descriptors) => Regex.Replace (descriptors, @"\[*(\[.|L[^;]*;)", "L").ToCharArray ();
 
 		static bool Fits (MethodBase m, Method method)
 		{
@@ -333,9 +320,6 @@ namespace Android.Runtime
 		static bool Fits (Type type, char kind) => kind switch {
 			'V' => type == typeof (void),
 			'Z' => type == typeof (bool),
-			'B' => type == typeof (sbyte),
-			'C' => type == typeof (char),
-			'S' => type == typeof (short),
 			'I' => type == typeof (int),
 			'J' => type == typeof (long),
 			'F' => type == typeof (float),
@@ -363,7 +347,6 @@ namespace Android.Runtime
 			for (int i = 0; i < args.Length; i++)
 				values [i] = method.Parameters [i] switch {
 					'Z' => args [i].z, 'I' => args [i].i, 'J' => args [i].j, 'F' => args [i].f, 'D' => args [i].d,
-					'B' => (sbyte) args [i].i, 'C' => (char) args [i].i, 'S' => (short) args [i].i,
 					_ => Deref (args [i].l),
 				};
 			return Invoke (method, Deref (self), values);

@@ -21,8 +21,8 @@ namespace Android.Runtime
 
 	/// <summary>Names the Java class, method or field that a managed member binds; for methods the JNI signature and the
 	/// connector (the static method that gives the delegate Java calls, optionally ":Type, Assembly").</summary>
-	[AttributeUsage (AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Method | AttributeTargets.Property |
-		AttributeTargets.Constructor | AttributeTargets.Field, AllowMultiple = false)]
+	[AttributeUsage (AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Method | AttributeTargets.Constructor |
+		AttributeTargets.Field, AllowMultiple = false)]
 	public sealed class RegisterAttribute : Attribute
 	{
 		public RegisterAttribute (string name)

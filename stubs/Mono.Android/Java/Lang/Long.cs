@@ -23,8 +23,6 @@ namespace Java.Lang
 	[Register ("java/lang/Boolean", DoNotGenerateAcw = true)]
 	public sealed class Boolean : Object
 	{
-		public Boolean (bool value) : base (JavaVM.NewRef (value, false), JniHandleOwnership.TransferLocalRef) {}
-
 		public Boolean (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
 	}
 }

@@ -10,8 +10,6 @@ namespace Java.Lang
 	{
 		IntPtr handle;
 
-		public Throwable () {}
-
 		public Throwable (string message) : base (message) {}
 
 		public IntPtr Handle => handle != IntPtr.Zero ? handle : (handle = JavaVM.SelfRef (this));

@@ -59,7 +59,6 @@ namespace Android.Content.Res
 		static string TypeName (string nested) => nested switch {
 			"Attribute" => "attr",
 			"Boolean" => "bool",
-			"Dimension" => "dimen",
 			_ => nested.ToLowerInvariant (),
 		};
 
