@@ -41,10 +41,7 @@ namespace Android.Runtime
 		public static string GetString (IntPtr value, JniHandleOwnership transfer)
 		{
 			var text = (string) JavaVM.Deref (value);
-			if (transfer == JniHandleOwnership.TransferLocalRef)
-				DeleteLocalRef (value);
-			else if (transfer == JniHandleOwnership.TransferGlobalRef)
-				DeleteGlobalRef (value);
+			JavaVM.Release (value, transfer);
 			return text;
 		}
 

@@ -17,10 +17,7 @@ namespace Android.Runtime
 			var copy = new JavaDictionary<K, V> ();
 			foreach (DictionaryEntry entry in map)
 				copy.Add ((K) ToManaged (entry.Key, typeof (K)), (V) ToManaged (entry.Value, typeof (V)));
-			if (transfer == JniHandleOwnership.TransferLocalRef)
-				JNIEnv.DeleteLocalRef (handle);
-			else if (transfer == JniHandleOwnership.TransferGlobalRef)
-				JNIEnv.DeleteGlobalRef (handle);
+			JavaVM.Release (handle, transfer);
 			return copy;
 		}
 

@@ -83,7 +83,8 @@ namespace Android.Runtime
 			}
 		}
 
-		static void Release (IntPtr handle, JniHandleOwnership transfer)
+		/// <summary>Deletes the reference when its owner hands it over.</summary>
+		internal static void Release (IntPtr handle, JniHandleOwnership transfer)
 		{
 			if (transfer == JniHandleOwnership.TransferLocalRef)
 				DeleteRef (handle, false);
