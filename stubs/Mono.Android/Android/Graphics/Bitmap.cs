@@ -104,13 +104,6 @@ namespace Android.Graphics
 			return (int)(uint)Sk.GetPixel (x, y);
 		}
 
-		public void GetPixels (int[] pixels, int offset, int stride, int x, int y, int width, int height)
-		{
-			for (int row = 0; row < height; row++)
-				for (int col = 0; col < width; col++)
-					pixels [offset + row * stride + col] = GetPixel (x + col, y + row);
-		}
-
 		/// <summary>Premultiplied RGBA bytes, top row first (what a GL upload of the bitmap takes).</summary>
 		internal byte[] ToRgbaPremul ()
 		{
@@ -138,7 +131,6 @@ namespace Android.Graphics
 		{
 			public static readonly Config Argb8888 = new Config (SKColorType.Rgba8888, SKAlphaType.Premul);
 			public static readonly Config Rgb565 = new Config (SKColorType.Rgb565, SKAlphaType.Opaque);
-			public static readonly Config Alpha8 = new Config (SKColorType.Alpha8, SKAlphaType.Premul);
 
 			internal readonly SKColorType ColorType;
 			internal readonly SKAlphaType AlphaType;
@@ -151,7 +143,7 @@ namespace Android.Graphics
 
 			internal static Config Of (SKColorType colorType)
 			{
-				return colorType == SKColorType.Rgb565 ? Rgb565 : colorType == SKColorType.Alpha8 ? Alpha8 : Argb8888;
+				return colorType == SKColorType.Rgb565 ? Rgb565 : Argb8888;
 			}
 		}
 
@@ -159,7 +151,6 @@ namespace Android.Graphics
 		{
 			public static readonly CompressFormat Jpeg = new CompressFormat (SKEncodedImageFormat.Jpeg);
 			public static readonly CompressFormat Png = new CompressFormat (SKEncodedImageFormat.Png);
-			public static readonly CompressFormat Webp = new CompressFormat (SKEncodedImageFormat.Webp);
 
 			internal readonly SKEncodedImageFormat Format;
 

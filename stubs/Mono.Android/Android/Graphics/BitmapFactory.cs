@@ -17,12 +17,6 @@ namespace Android.Graphics
 			public Bitmap.Config InPreferredConfig = Bitmap.Config.Argb8888;
 			public int OutWidth;
 			public int OutHeight;
-			public string OutMimeType;
-		}
-
-		public static Bitmap DecodeFile (string pathName)
-		{
-			return DecodeFile (pathName, null);
 		}
 
 		/// <summary>Null when the file is missing or not an image.</summary>
@@ -32,11 +26,6 @@ namespace Android.Graphics
 				return null;
 			using (var data = SKData.Create (pathName))
 				return Decode (data, opts);
-		}
-
-		public static Bitmap DecodeStream (Stream stream)
-		{
-			return DecodeStream (stream, null, null);
 		}
 
 		/// <summary>Reads the stream to its end; null when it is not an image.</summary>
@@ -68,7 +57,6 @@ namespace Android.Graphics
 				int width = (info.Width + sample - 1) / sample, height = (info.Height + sample - 1) / sample;
 				opts.OutWidth = width;
 				opts.OutHeight = height;
-				opts.OutMimeType = "image/" + codec.EncodedFormat.ToString ().ToLowerInvariant ();
 				if (opts.InJustDecodeBounds)
 					return null;
 

@@ -27,9 +27,6 @@ namespace Android.Graphics
 			sk = bitmap == null ? null : new SKCanvas (bitmap.Sk);
 		}
 
-		public int Width { get { return target?.Width ?? 0; } }
-		public int Height { get { return target?.Height ?? 0; } }
-
 		/// <summary>The canvas to draw on, or null for a canvas without a bitmap (draws nothing).</summary>
 		SKCanvas Target {
 			get {

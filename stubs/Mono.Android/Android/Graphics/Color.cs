@@ -26,16 +26,6 @@ namespace Android.Graphics
 		public static Color White { get { return new Color (255, 255, 255, 255); } }
 		public static Color Transparent { get { return new Color (0); } }
 
-		public int ToArgb ()
-		{
-			return (int)argb;
-		}
-
-		public static implicit operator int (Color color)
-		{
-			return color.ToArgb ();
-		}
-
 		internal SKColor Sk { get { return new SKColor (argb); } }
 	}
 }

@@ -5,42 +5,13 @@ namespace Android.Graphics
 	{
 		public float Left, Top, Right, Bottom;
 
-		public RectF ()
-		{
-		}
-
-		public RectF (float left, float top, float right, float bottom)
-		{
-			Left = left;
-			Top = top;
-			Right = right;
-			Bottom = bottom;
-		}
-
-		public float Width () { return Right - Left; }
-		public float Height () { return Bottom - Top; }
 		public float CenterX () { return (Left + Right) * 0.5f; }
 		public float CenterY () { return (Top + Bottom) * 0.5f; }
 	}
 
+	/// <summary>Only named by BitmapFactory.DecodeStream's outPadding, which callers pass as null.</summary>
 	public class Rect
 	{
-		public int Left, Top, Right, Bottom;
-
-		public Rect ()
-		{
-		}
-
-		public Rect (int left, int top, int right, int bottom)
-		{
-			Left = left;
-			Top = top;
-			Right = right;
-			Bottom = bottom;
-		}
-
-		public int Width () { return Right - Left; }
-		public int Height () { return Bottom - Top; }
 	}
 
 	public class Point
@@ -61,10 +32,6 @@ namespace Android.Graphics
 	public class PointF
 	{
 		public float X, Y;
-
-		public PointF ()
-		{
-		}
 
 		public PointF (float x, float y)
 		{

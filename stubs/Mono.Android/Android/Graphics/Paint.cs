@@ -78,37 +78,28 @@ namespace Android.Graphics
 
 	public abstract class Shader
 	{
+		/// <summary>Repeat, the one tiling the app uses.</summary>
 		public enum TileMode
 		{
-			Clamp,
-			Repeat,
-			Mirror
+			Repeat
 		}
 
 		internal abstract SKShader ToSk (SKSamplingOptions sampling);
-
-		internal static SKShaderTileMode Sk (TileMode mode)
-		{
-			return mode == TileMode.Repeat ? SKShaderTileMode.Repeat : mode == TileMode.Mirror ? SKShaderTileMode.Mirror : SKShaderTileMode.Clamp;
-		}
 	}
 
 	public class BitmapShader : Shader
 	{
 		readonly Bitmap bitmap;
-		readonly TileMode tileX, tileY;
 
 		public BitmapShader (Bitmap bitmap, TileMode tileX, TileMode tileY)
 		{
 			this.bitmap = bitmap;
-			this.tileX = tileX;
-			this.tileY = tileY;
 		}
 
 		internal override SKShader ToSk (SKSamplingOptions sampling)
 		{
 			using (var image = SKImage.FromBitmap (bitmap.Sk))
-				return image.ToShader (Sk (tileX), Sk (tileY), sampling);
+				return image.ToShader (SKShaderTileMode.Repeat, SKShaderTileMode.Repeat, sampling);
 		}
 	}
 }

@@ -1,25 +1,12 @@
-// Stand-in for Android.Graphics.Typeface of Mono.Android: the default faces a text view can be given.
+// Stand-in for Android.Graphics.Typeface of Mono.Android: the bold default face a text view can be given.
 namespace Android.Graphics
 {
-	public enum TypefaceStyle
-	{
-		Normal = 0,
-		Bold = 1,
-		Italic = 2,
-		BoldItalic = 3
-	}
-
 	public sealed class Typeface
 	{
-		public static readonly Typeface Default = new Typeface (TypefaceStyle.Normal);
-		public static readonly Typeface DefaultBold = new Typeface (TypefaceStyle.Bold);
+		public static readonly Typeface DefaultBold = new Typeface ();
 
-		Typeface (TypefaceStyle style)
+		Typeface ()
 		{
-			Style = style;
 		}
-
-		public TypefaceStyle Style { get; }
-		public bool IsBold { get { return (Style & TypefaceStyle.Bold) != 0; } }
 	}
 }

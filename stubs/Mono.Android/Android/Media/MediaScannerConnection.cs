@@ -1,5 +1,5 @@
 // Stand-in for Android.Media.MediaScannerConnection of Mono.Android: adds files to the device's media store,
-// which here is the list ScannedFiles (DeviceHost's gallery shows it), and reports each one's content Uri.
+// which here is the list ScannedFiles, and reports each one's content Uri.
 using System.Collections.Generic;
 
 namespace Android.Media

@@ -53,15 +53,5 @@ namespace Android.Net
 		{
 			return text;
 		}
-
-		public override bool Equals (object obj)
-		{
-			return obj is Uri other && other.text == text;
-		}
-
-		public override int GetHashCode ()
-		{
-			return text.GetHashCode ();
-		}
 	}
 }

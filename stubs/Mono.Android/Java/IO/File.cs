@@ -16,12 +16,6 @@ namespace Java.IO
 
 		public string Path { get { return path; } }
 		public string AbsolutePath { get { return System.IO.Path.GetFullPath (path); } }
-		public string Name { get { return System.IO.Path.GetFileName (path); } }
-
-		public bool Exists ()
-		{
-			return System.IO.File.Exists (path) || System.IO.Directory.Exists (path);
-		}
 
 		public override string ToString ()
 		{

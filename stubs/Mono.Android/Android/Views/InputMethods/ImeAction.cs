@@ -1,15 +1,8 @@
-// Stand-in for Android.Views.InputMethods.ImeAction of Mono.Android: the editor actions of a soft keyboard.
+// Stand-in for Android.Views.InputMethods of Mono.Android: the namespace that the app's using lines name; none of
+// its members is called.
 namespace Android.Views.InputMethods
 {
 	public enum ImeAction
 	{
-		Unspecified = 0,
-		None = 1,
-		Go = 2,
-		Search = 3,
-		Send = 4,
-		Next = 5,
-		Done = 6,
-		Previous = 7
 	}
 }
