@@ -108,12 +108,7 @@ namespace JP.CO.Cyberagent.Android.Gpuimage
 			glDeleteShader (vs);
 			glDeleteShader (fs);
 			glGetProgramiv (program, LinkStatus, out int ok);
-			if (ok == 0) {
-				var log = new byte[4096];
-				glGetProgramInfoLog (program, log.Length, out int length, log);
-				throw new InvalidOperationException ("GLSL link failed: " + System.Text.Encoding.UTF8.GetString (log, 0, length));
-			}
-			return program;
+			return Check (program, ok, glGetProgramInfoLog, "link");
 		}
 
 		static uint Shader (uint type, string source)
@@ -122,12 +117,19 @@ namespace JP.CO.Cyberagent.Android.Gpuimage
 			glShaderSource (shader, 1, new[] { source }, null);
 			glCompileShader (shader);
 			glGetShaderiv (shader, CompileStatus, out int ok);
-			if (ok == 0) {
-				var log = new byte[4096];
-				glGetShaderInfoLog (shader, log.Length, out int length, log);
-				throw new InvalidOperationException ("GLSL compile failed: " + System.Text.Encoding.UTF8.GetString (log, 0, length));
-			}
-			return shader;
+			return Check (shader, ok, glGetShaderInfoLog, "compile");
+		}
+
+		delegate void InfoLog (uint name, int size, out int length, byte[] log);
+
+		/// <summary>The shader or program, unless ok is 0: then its info log is thrown.</summary>
+		static uint Check (uint name, int ok, InfoLog infoLog, string what)
+		{
+			if (ok != 0)
+				return name;
+			var log = new byte[4096];
+			infoLog (name, log.Length, out int length, log);
+			throw new InvalidOperationException ("GLSL " + what + " failed: " + System.Text.Encoding.UTF8.GetString (log, 0, length));
 		}
 	}
 }

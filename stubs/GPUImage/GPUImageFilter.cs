@@ -5,12 +5,10 @@ using System.Collections.Generic;
 
 namespace JP.CO.Cyberagent.Android.Gpuimage
 {
+	/// <summary>Normal, the one rotation the app uses.</summary>
 	public enum Rotation
 	{
-		Normal,
-		Rotation90,
-		Rotation180,
-		Rotation270
+		Normal
 	}
 
 	public static class GPUImage
@@ -125,16 +123,15 @@ void main()
 			program = 0;
 		}
 
-		/// <summary>Coordinates turned by rotation (clockwise) and flipped as asked.</summary>
-		internal static float[] Rotate (float[] coordinates, Rotation rotation, bool flipHorizontal, bool flipVertical)
+		/// <summary>Coordinates flipped as asked (Rotation.Normal turns nothing).</summary>
+		internal static float[] Flip (float[] coordinates, bool flipHorizontal, bool flipVertical)
 		{
 			var result = (float[])coordinates.Clone ();
 			for (int i = 0; i < result.Length; i += 2) {
-				float s = result [i], t = result [i + 1];
-				for (int k = 0; k < (int)rotation; k++)
-					(s, t) = (t, 1 - s);
-				result [i] = flipHorizontal ? 1 - s : s;
-				result [i + 1] = flipVertical ? 1 - t : t;
+				if (flipHorizontal)
+					result [i] = 1 - result [i];
+				if (flipVertical)
+					result [i + 1] = 1 - result [i + 1];
 			}
 			return result;
 		}

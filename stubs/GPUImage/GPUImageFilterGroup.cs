@@ -55,7 +55,7 @@ namespace JP.CO.Cyberagent.Android.Gpuimage
 		internal override void Draw (uint texture, float[] cube, float[] textureCoordinates)
 		{
 			int count = flattened.Count;
-			var flipped = Rotate (textureCoordinates, Rotation.Normal, false, true);
+			var flipped = Flip (textureCoordinates, false, true);
 			for (int i = 0; i < count; i++) {
 				bool last = i == count - 1;
 				Gl.glBindFramebuffer (Gl.Framebuffer, last ? 0 : framebuffers [i]);
@@ -81,7 +81,7 @@ namespace JP.CO.Cyberagent.Android.Gpuimage
 		internal override void Destroy ()
 		{
 			DestroyFramebuffers ();
-			foreach (var filter in flattened ?? Flatten ().ToList ())
+			foreach (var filter in flattened)
 				filter.Destroy ();
 		}
 	}

@@ -12,7 +12,6 @@ namespace JP.CO.Cyberagent.Android.Gpuimage
 		readonly Queue<Action> runOnDraw = new Queue<Action> ();
 		uint texture;
 		int outputWidth, outputHeight, imageWidth, imageHeight;
-		Rotation rotation;
 		bool flipHorizontal, flipVertical;
 		GPUImage.ScaleType scaleType = GPUImage.ScaleType.CenterInside;
 
@@ -23,7 +22,6 @@ namespace JP.CO.Cyberagent.Android.Gpuimage
 
 		public void SetRotation (Rotation rotation, bool flipHorizontal, bool flipVertical)
 		{
-			this.rotation = rotation;
 			this.flipHorizontal = flipHorizontal;
 			this.flipVertical = flipVertical;
 		}
@@ -77,16 +75,14 @@ namespace JP.CO.Cyberagent.Android.Gpuimage
 			Gl.glClear (Gl.ColorBufferBit);
 			if (texture == 0)
 				return;
-			filter.Draw (texture, ScaledCube (), GPUImageFilter.Rotate (GPUImageFilter.BaseTextureCoordinates, rotation, flipHorizontal, flipVertical));
+			filter.Draw (texture, ScaledCube (), GPUImageFilter.Flip (GPUImageFilter.BaseTextureCoordinates, flipHorizontal, flipVertical));
 		}
 
-		/// <summary>CenterInside: the quad shrunk so the image (turned by the rotation) fits with its aspect kept.</summary>
+		/// <summary>CenterInside: the quad shrunk so the image fits with its aspect kept.</summary>
 		float[] ScaledCube ()
 		{
-			bool turned = rotation == Rotation.Rotation90 || rotation == Rotation.Rotation270;
-			float width = turned ? imageHeight : imageWidth, height = turned ? imageWidth : imageHeight;
-			float ratio = Math.Min (outputWidth / width, outputHeight / height);
-			float sx = width * ratio / outputWidth, sy = height * ratio / outputHeight;
+			float ratio = Math.Min (outputWidth / (float)imageWidth, outputHeight / (float)imageHeight);
+			float sx = imageWidth * ratio / outputWidth, sy = imageHeight * ratio / outputHeight;
 			var cube = (float[])GPUImageFilter.Cube.Clone ();
 			for (int i = 0; i < cube.Length; i += 2) {
 				cube [i] *= sx;

@@ -31,7 +31,7 @@ void main()
 
 		public void SetRotation (Rotation rotation, bool flipHorizontal, bool flipVertical)
 		{
-			Rotate (BaseTextureCoordinates, rotation, flipHorizontal, flipVertical).CopyTo (textureCoordinates2, 0);
+			Flip (BaseTextureCoordinates, flipHorizontal, flipVertical).CopyTo (textureCoordinates2, 0);
 		}
 
 		/// <summary>Input 2; uploaded when the filter next draws.</summary>
