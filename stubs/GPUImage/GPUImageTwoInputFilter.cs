@@ -1,5 +1,5 @@
 // Stand-in for GPUImageTwoInputFilter of GPUImage for Android: a filter whose second input is a Bitmap, sampled
-// with the base texture coordinates turned by SetRotation (orientation rule 5).
+// with the base texture coordinates flipped as SetRotation asks (orientation rule 5).
 using Android.Graphics;
 
 namespace JP.CO.Cyberagent.Android.Gpuimage
