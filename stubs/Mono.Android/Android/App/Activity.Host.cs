@@ -18,7 +18,7 @@ namespace Android.App
 		public string Theme { get; set; }
 	}
 
-	public enum Result { Canceled = 0, Ok = -1, FirstUser = 1 }
+	public enum Result { Canceled = 0, Ok = -1 }
 
 	public partial class Activity
 	{
@@ -43,15 +43,7 @@ namespace Android.App
 		{
 		}
 
-		protected virtual void OnRestart ()
-		{
-		}
-
 		protected virtual void OnResume ()
-		{
-		}
-
-		protected virtual void OnPause ()
 		{
 		}
 
@@ -60,10 +52,6 @@ namespace Android.App
 		}
 
 		protected virtual void OnStop ()
-		{
-		}
-
-		protected virtual void OnDestroy ()
 		{
 		}
 
@@ -80,7 +68,8 @@ namespace Android.App
 			Finish ();
 		}
 
-		/// <summary>Runs the hooks in Android's order until the activity is in the given state.</summary>
+		/// <summary>Runs the hooks in Android's order until the activity is in the given state (onPause, onRestart and
+		/// onDestroy are left out: no screen of the app overrides them).</summary>
 		internal void MoveTo (State target)
 		{
 			while (LifecycleState != target) {
@@ -101,7 +90,6 @@ namespace Android.App
 					LifecycleState = target == State.Resumed ? State.Resumed : State.Stopped;
 					break;
 				case State.Resumed:
-					OnPause ();
 					LifecycleState = State.Paused;
 					break;
 				case State.Paused:
@@ -117,11 +105,9 @@ namespace Android.App
 					break;
 				case State.Stopped:
 					if (target == State.Destroyed) {
-						OnDestroy ();
 						LifecycleState = State.Destroyed;
 						break;
 					}
-					OnRestart ();
 					OnStart ();
 					LifecycleState = State.Started;
 					break;

@@ -25,12 +25,6 @@ namespace Android.App
 {
 	public sealed class DeviceHost
 	{
-		/// <summary>The package of each stand-in app.</summary>
-		static readonly Dictionary<string, string> otherApps = new Dictionary<string, string> {
-			["gallery"] = "com.android.gallery3d", ["camera"] = "com.android.camera2",
-			["browser"] = "com.android.browser", ["mail"] = "com.android.email",
-		};
-
 		readonly ConcurrentQueue<Action> queue = new ConcurrentQueue<Action> ();
 		readonly List<Activity> activities = new List<Activity> ();
 		readonly List<string> toasts = new List<string> ();
@@ -263,25 +257,12 @@ namespace Android.App
 			return met;
 		}
 
-		/// <summary>The newest frame posted to a SurfaceView shown in the app's topmost activity, or null.</summary>
-		public Bitmap Frame {
-			get {
-				var shown = Shown<SurfaceView> ().Where (s => s.Frame != null).OrderByDescending (s => s.FrameNumber).FirstOrDefault ();
-				return shown?.Frame;
-			}
-		}
-
-		/// <summary>The newest SurfaceView frame, else the bitmap of the largest ImageView shown, else null.</summary>
-		public Bitmap Screenshot ()
-		{
-			return Frame ?? Shown<ImageView> ().Where (v => v.Bitmap != null && !v.Bitmap.IsRecycled)
-				.OrderByDescending (v => v.Width * v.Height).FirstOrDefault ()?.Bitmap;
-		}
-
-		/// <summary>Writes the screenshot to the file as PNG; false when there is nothing to shoot.</summary>
+		/// <summary>Writes the screen's picture to the file as PNG: the newest frame posted to a SurfaceView shown in the
+		/// app's topmost activity, else the bitmap of the largest ImageView shown; false when there is neither.</summary>
 		public bool Shot (string file)
 		{
-			var bitmap = Screenshot ();
+			var bitmap = Shown<SurfaceView> ().Where (s => s.Frame != null).OrderByDescending (s => s.FrameNumber).FirstOrDefault ()?.Frame
+				?? Shown<ImageView> ().Where (v => v.Bitmap != null && !v.Bitmap.IsRecycled).OrderByDescending (v => v.Width * v.Height).FirstOrDefault ()?.Bitmap;
 			if (bitmap == null)
 				return false;
 			using (var stream = File.Create (file))
@@ -374,13 +355,11 @@ namespace Android.App
 		void Touch (float [] [] frames)
 		{
 			var decor = Activity?.Decor ?? throw new InvalidOperationException ("The app has finished");
-			long down = uptime.ElapsedMilliseconds;
 			int fingers = frames [0].Length / 2;
 			void Send (MotionEventActions action, float [] at, int count)
 			{
 				var ids = Enumerable.Range (0, count).ToArray ();
-				decor.DispatchTouchEvent (new MotionEvent (down, uptime.ElapsedMilliseconds, action, ids,
-					ids.Select (i => at [2 * i]).ToArray (), ids.Select (i => at [2 * i + 1]).ToArray ()));
+				decor.DispatchTouchEvent (new MotionEvent (action, ids, ids.Select (i => at [2 * i]).ToArray (), ids.Select (i => at [2 * i + 1]).ToArray ()));
 			}
 			Send (MotionEventActions.Down, frames [0], 1);
 			for (int i = 1; i < fingers; i++)
@@ -418,10 +397,7 @@ namespace Android.App
 
 		internal ComponentName Resolve (Intent intent)
 		{
-			if (intent.Component != null)
-				return new ComponentName (intent.Component.Assembly.GetName ().Name, intent.Component.FullName);
-			var app = OtherAppFor (intent);
-			return app == null ? null : new ComponentName (otherApps [app], app);
+			return intent.Component != null || OtherAppFor (intent) != null ? new ComponentName () : null;
 		}
 
 		static string OtherAppFor (Intent intent)

@@ -9,7 +9,6 @@ namespace Android.Content
 {
 	public class Intent : Java.Lang.Object, IParcelable
 	{
-		public const string ActionMain = "android.intent.action.MAIN";
 		public const string ActionPick = "android.intent.action.PICK";
 		public const string ActionView = "android.intent.action.VIEW";
 		public const string ActionSend = "android.intent.action.SEND";
@@ -109,16 +108,12 @@ namespace Android.Content
 		}
 	}
 
+	/// <summary>The activity that handles an intent; the app only asks whether there is one.</summary>
 	public class ComponentName : Java.Lang.Object
 	{
-		public ComponentName (string pkg, string cls)
+		internal ComponentName ()
 		{
-			PackageName = pkg;
-			ClassName = cls;
 		}
-
-		public string PackageName { get; }
-		public string ClassName { get; }
 	}
 
 	public class ActivityNotFoundException : Java.Lang.Throwable

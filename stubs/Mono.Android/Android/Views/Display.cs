@@ -23,10 +23,7 @@ namespace Android.Views
 
 		public void GetMetrics (DisplayMetrics outMetrics)
 		{
-			outMetrics.WidthPixels = ScreenWidth;
-			outMetrics.HeightPixels = ScreenHeight;
 			outMetrics.Density = 1;
-			outMetrics.ScaledDensity = 1;
 		}
 	}
 
@@ -35,10 +32,7 @@ namespace Android.Views
 		Display DefaultDisplay { get; }
 	}
 
-	public class WindowManagerLayoutParams : ViewGroup.LayoutParams
+	public class WindowManagerLayoutParams : Java.Lang.Object
 	{
-		public WindowManagerLayoutParams () : base (MatchParent, MatchParent)
-		{
-		}
 	}
 }

@@ -13,7 +13,6 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using System.Xml.Linq;
 using Android.Content;
-using Android.Graphics;
 using Android.Util;
 using Android.Widget;
 
@@ -34,7 +33,7 @@ namespace Android.Views
 		{
 			var res = AppResources.Of (context);
 			return XDocument.Load (res.File ("menu", "Menu", menuId)).Root.Descendants ("item")
-				.Select (e => (IMenuItem)new MenuItem (e.Attribute (android + "id") == null ? View.NoId : res.Id ((string)e.Attribute (android + "id")), Text (context, res, (string)e.Attribute (android + "title"))))
+				.Select (e => (IMenuItem)new MenuItem (e.Attribute (android + "id") == null ? View.NoId : res.Id ((string)e.Attribute (android + "id")), (string)e.Attribute (android + "title")))
 				.ToList ();
 		}
 
@@ -42,10 +41,10 @@ namespace Android.Views
 		{
 			Func<string, string> attr = name => (string)e.Attribute (android + name);
 			var type = res.ViewType (e.Name.LocalName);
-			var view = (View)(type.GetConstructor (new [] { typeof (Context), typeof (IAttributeSet) })?.Invoke (new object [] { context, new AttributeSet (e) })
+			var view = (View)(type.GetConstructor (new [] { typeof (Context), typeof (IAttributeSet) })?.Invoke (new object [] { context, new AttributeSet () })
 				?? type.GetConstructor (new [] { typeof (Context) })?.Invoke (new object [] { context })
 				?? throw new InvalidOperationException ("Error inflating class " + e.Name.LocalName + ": no (Context) or (Context, IAttributeSet) constructor"));
-			Apply (context, res, view, attr);
+			Apply (res, view, attr);
 			if (parent != null)
 				view.LayoutParameters = parent.GenerateLayoutParams (Dimension (attr ("layout_width"), ViewGroup.LayoutParams.WrapContent),
 					Dimension (attr ("layout_height"), ViewGroup.LayoutParams.WrapContent), attr);
@@ -57,88 +56,17 @@ namespace Android.Views
 			return view;
 		}
 
-		/// <summary>The standard attributes: id, visibility, enabled, clickable, background, padding, text and its look, orientation, gravity, columns.</summary>
-		static void Apply (Context context, AppResources res, View v, Func<string, string> attr)
+		/// <summary>The attributes that the app's layouts give besides the layout_* ones: id, visibility and text (literal).</summary>
+		static void Apply (AppResources res, View v, Func<string, string> attr)
 		{
 			if (attr ("id") != null)
 				v.Id = res.Id (attr ("id"));
 			v.Visibility = attr ("visibility") == "gone" ? ViewStates.Gone : attr ("visibility") == "invisible" ? ViewStates.Invisible : ViewStates.Visible;
-			if (attr ("enabled") != null)
-				v.Enabled = attr ("enabled") != "false";
-			if (attr ("clickable") != null)
-				v.Clickable = attr ("clickable") == "true";
-			if (ColorOf (context, res, attr ("background")) is Color background)
-				v.SetBackgroundColor (background);
-			if (new [] { "padding", "paddingLeft", "paddingTop", "paddingRight", "paddingBottom" }.Any (p => attr (p) != null)) {
-				int all = Dimension (attr ("padding"), 0);
-				v.SetPadding (Dimension (attr ("paddingLeft"), all), Dimension (attr ("paddingTop"), all), Dimension (attr ("paddingRight"), all), Dimension (attr ("paddingBottom"), all));
-			}
-			switch (v) {
-			case TextView t:
-				if (attr ("text") != null)
-					t.Text = Text (context, res, attr ("text"));
-				if (attr ("gravity") != null)
-					t.Gravity = GravityOf (attr ("gravity"));
-				if (attr ("textSize") != null)
-					t.SetTextSize (ComplexUnitType.Px, Dimension (attr ("textSize"), 14));
-				if (ColorOf (context, res, attr ("textColor")) is Color textColor)
-					t.SetTextColor (textColor);
-				if (attr ("textStyle")?.Contains ("bold") == true)
-					t.Typeface = Typeface.DefaultBold;
-				break;
-			case LinearLayout l:
-				l.Orientation = attr ("orientation") == "vertical" ? Orientation.Vertical : Orientation.Horizontal;
-				if (attr ("gravity") != null)
-					l.SetGravity (GravityOf (attr ("gravity")));
-				break;
-			case GridView g:
-				if (attr ("numColumns") != null)
-					g.NumColumns = attr ("numColumns") == "auto_fit" ? GridView.AutoFit : int.Parse (attr ("numColumns"), CultureInfo.InvariantCulture);
-				break;
-			}
+			if (v is TextView t && attr ("text") != null)
+				t.Text = attr ("text");
 		}
 
-		/// <summary>A literal, or the app's string resource that "@string/name" names.</summary>
-		static string Text (Context context, AppResources res, string value)
-		{
-			return value != null && value.StartsWith ("@string/", StringComparison.Ordinal)
-				? context.Resources.GetString (res.Value ("String", value.Substring (8)))
-				: value;
-		}
-
-		static Color? ColorOf (Context context, AppResources res, string value)
-		{
-			if (value == null)
-				return null;
-			if (value.StartsWith ("@color/", StringComparison.Ordinal))
-				return context.Resources.GetColor (res.Value ("Color", value.Substring (7)));
-			if (value == "@android:color/transparent")
-				return Color.Transparent;
-			if (value == "@android:color/white")
-				return Color.White;
-			if (value == "@android:color/black")
-				return Color.Black;
-			if (!value.StartsWith ("#", StringComparison.Ordinal))
-				return null;
-			// #RGB, #ARGB, #RRGGBB or #AARRGGBB; a missing alpha is opaque.
-			var hex = value.Substring (1);
-			if (hex.Length <= 4)
-				hex = string.Concat (hex.Select (c => new string (c, 2)));
-			if (hex.Length == 6)
-				hex = "ff" + hex;
-			return new Color ((int)uint.Parse (hex, NumberStyles.HexNumber, CultureInfo.InvariantCulture));
-		}
-
-		internal static GravityFlags GravityOf (string value)
-		{
-			var g = GravityFlags.NoGravity;
-			foreach (var part in (value ?? "").Split ('|'))
-				if (part.Length > 0)
-					g |= (GravityFlags)Enum.Parse (typeof (GravityFlags), part.Replace ("_", ""), true);
-			return g;
-		}
-
-		/// <summary>Pixels of a dimension ("12dp", "12sp", "12px"; density 1), or MatchParent/WrapContent.</summary>
+		/// <summary>Pixels of a dimension ("12dp", "12sp", "12px": density 1), or MatchParent/WrapContent.</summary>
 		internal static int Dimension (string value, int fallback)
 		{
 			if (value == null)
@@ -147,36 +75,16 @@ namespace Android.Views
 				return ViewGroup.LayoutParams.MatchParent;
 			if (value == "wrap_content")
 				return ViewGroup.LayoutParams.WrapContent;
-			var m = Regex.Match (value, @"^(-?[0-9.]+)\s*(px|dp|dip|sp|pt|in|mm)?$");
-			if (!m.Success)
-				return fallback;
-			float n = float.Parse (m.Groups [1].Value, CultureInfo.InvariantCulture);
-			var unit = m.Groups [2].Value;
-			return (int)Math.Round (n * (unit == "pt" ? 160f / 72 : unit == "in" ? 160 : unit == "mm" ? 160 / 25.4f : 1));
-		}
-
-		internal static int IdOf (Context context, string reference)
-		{
-			return AppResources.Of (context).Id (reference);
+			var m = Regex.Match (value, @"^(-?[0-9.]+)\s*(px|dp|dip|sp)?$");
+			return m.Success ? (int)Math.Round (float.Parse (m.Groups [1].Value, CultureInfo.InvariantCulture)) : fallback;
 		}
 
 		sealed class AttributeSet : IAttributeSet
 		{
-			readonly XAttribute [] attributes;
-
-			public AttributeSet (XElement e)
-			{
-				attributes = e.Attributes ().Where (a => !a.IsNamespaceDeclaration).ToArray ();
-			}
-
-			public int AttributeCount => attributes.Length;
-			public string GetAttributeName (int index) => attributes [index].Name.LocalName;
-			public string GetAttributeValue (int index) => attributes [index].Value;
-			public string GetAttributeValue (string namespaceUri, string name) => (string)attributes.FirstOrDefault (a => a.Name == XName.Get (name, namespaceUri ?? ""));
 		}
 	}
 
-	/// <summary>The app's Resource class (ids, layouts, menus, strings, colours) and its Resources/ folder.</summary>
+	/// <summary>The app's Resource class (ids, layouts, menus) and its Resources/ folder.</summary>
 	sealed class AppResources
 	{
 		static readonly ConcurrentDictionary<Assembly, AppResources> all = new ConcurrentDictionary<Assembly, AppResources> ();
@@ -212,12 +120,6 @@ namespace Android.Views
 		IEnumerable<FieldInfo> Fields (string kind)
 		{
 			return resource?.GetNestedType (kind)?.GetFields (BindingFlags.Public | BindingFlags.Static).Where (f => f.IsLiteral && f.FieldType == typeof (int)) ?? Enumerable.Empty<FieldInfo> ();
-		}
-
-		internal int Value (string kind, string name)
-		{
-			return (int)(Fields (kind).FirstOrDefault (f => f.Name == name)?.GetRawConstantValue ()
-				?? throw new InvalidOperationException ("Resource." + kind + "." + name + " is not in " + app.GetName ().Name + "'s Resource class"));
 		}
 
 		/// <summary>The Resource.Id value of "@+id/name", "@id/name" or "name".</summary>

@@ -4,7 +4,6 @@ namespace Android.Views
 	public interface IMenuItem
 	{
 		int ItemId { get; }
-		Java.Lang.ICharSequence TitleFormatted { get; }
 	}
 
 	sealed class MenuItem : Java.Lang.Object, IMenuItem
@@ -17,6 +16,5 @@ namespace Android.Views
 
 		public int ItemId { get; }
 		public string Title { get; }
-		public Java.Lang.ICharSequence TitleFormatted => new Android.Text.SpannedString (Title);
 	}
 }

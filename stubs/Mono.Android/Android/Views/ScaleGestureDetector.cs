@@ -19,8 +19,6 @@ namespace Android.Views
 		}
 
 		public bool IsInProgress { get; private set; }
-		public float FocusX { get; private set; }
-		public float FocusY { get; private set; }
 		public float CurrentSpan { get; private set; }
 		public float PreviousSpan { get; private set; }
 		public float ScaleFactor => PreviousSpan > 0 ? CurrentSpan / PreviousSpan : 1;
@@ -56,8 +54,6 @@ namespace Android.Views
 					devY += Math.Abs (e.GetY (i) - fy);
 				}
 			float span = count < 2 ? 0 : (float)Math.Sqrt (Math.Pow (devX / count * 2, 2) + Math.Pow (devY / count * 2, 2));
-			FocusX = fx;
-			FocusY = fy;
 
 			if (configChanged) {
 				CurrentSpan = PreviousSpan = initialSpan = span;
@@ -80,15 +76,6 @@ namespace Android.Views
 			bool OnScale (ScaleGestureDetector detector);
 			bool OnScaleBegin (ScaleGestureDetector detector);
 			void OnScaleEnd (ScaleGestureDetector detector);
-		}
-
-		public class SimpleOnScaleGestureListener : Java.Lang.Object, IOnScaleGestureListener
-		{
-			public virtual bool OnScale (ScaleGestureDetector detector) => false;
-			public virtual bool OnScaleBegin (ScaleGestureDetector detector) => true;
-			public virtual void OnScaleEnd (ScaleGestureDetector detector)
-			{
-			}
 		}
 	}
 }

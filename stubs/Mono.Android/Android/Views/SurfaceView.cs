@@ -15,10 +15,6 @@ namespace Android.Views
 			Holder = new SurfaceHolder (this);
 		}
 
-		public SurfaceView (Context context, Android.Util.IAttributeSet attrs) : this (context)
-		{
-		}
-
 		public ISurfaceHolder Holder { get; }
 
 		/// <summary>The newest frame posted, and its number among all frames posted on the device.</summary>

@@ -10,9 +10,7 @@ namespace Android.Views
 	[Flags]
 	public enum GravityFlags
 	{
-		NoGravity = 0, CenterHorizontal = 1, Left = 3, Right = 5, FillHorizontal = 7,
-		CenterVertical = 16, Top = 48, Bottom = 80, FillVertical = 112, Center = 17, Fill = 119,
-		Start = 8388611, End = 8388613
+		NoGravity = 0, Center = 17, Top = 48, FillVertical = 112, Start = 8388611
 	}
 
 	public partial class View : Java.Lang.Object
@@ -28,11 +26,6 @@ namespace Android.Views
 		{
 			Context = context;
 			Enabled = true;
-		}
-
-		// The inflater applies the standard attributes itself, so both constructors make the same view.
-		public View (Context context, Android.Util.IAttributeSet attrs) : this (context)
-		{
 		}
 
 		public Context Context { get; }

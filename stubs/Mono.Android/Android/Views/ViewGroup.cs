@@ -15,10 +15,6 @@ namespace Android.Views
 		{
 		}
 
-		protected ViewGroup (Context context, Android.Util.IAttributeSet attrs) : base (context, attrs)
-		{
-		}
-
 		public int ChildCount => children.Count;
 
 		public View GetChildAt (int index)
@@ -40,14 +36,6 @@ namespace Android.Views
 			children.Add (child);
 			child.ParentGroup = this;
 			child.LayoutParameters = @params;
-		}
-
-		public void RemoveView (View child)
-		{
-			if (children.Remove (child)) {
-				child.ParentGroup = null;
-				RequestLayout ();
-			}
 		}
 
 		public void RemoveAllViews ()
@@ -156,7 +144,6 @@ namespace Android.Views
 		public class LayoutParams : Java.Lang.Object
 		{
 			public const int MatchParent = -1;
-			public const int FillParent = -1;
 			public const int WrapContent = -2;
 
 			public LayoutParams (int width, int height)

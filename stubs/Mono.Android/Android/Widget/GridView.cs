@@ -1,26 +1,22 @@
 // Stand-in for Android.Widget.AdapterView, AbsListView, GridView, BaseAdapter, IListAdapter and ICheckable
-// of Mono.Android: a grid of the views an adapter makes, with checked items and item clicks.
+// of Mono.Android: the views an adapter makes, in one column, with a checked item and item clicks.
 using System;
-using System.Collections.Generic;
 using Android.Content;
-using Android.Util;
 using Android.Views;
 
 namespace Android.Widget
 {
-	public enum ChoiceMode { None = 0, Single = 1, Multiple = 2 }
+	public enum ChoiceMode { None = 0, Single = 1 }
 
 	public interface ICheckable
 	{
 		bool Checked { get; set; }
-		void Toggle ();
 	}
 
 	public interface IListAdapter
 	{
 		int Count { get; }
 		Java.Lang.Object GetItem (int position);
-		long GetItemId (int position);
 		View GetView (int position, View convertView, ViewGroup parent);
 	}
 
@@ -47,36 +43,26 @@ namespace Android.Widget
 			return Adapter == null || position < 0 || position >= Adapter.Count ? null : Adapter.GetItem (position);
 		}
 
-		public virtual bool PerformItemClick (View view, int position, long id)
+		internal virtual void PerformItemClick (int position)
 		{
-			var handler = ItemClick;
-			if (handler == null)
-				return false;
-			handler (this, new ItemClickEventArgs (this, view, position, id));
-			return true;
+			ItemClick?.Invoke (this, new ItemClickEventArgs (position));
 		}
 
 		public class ItemClickEventArgs : EventArgs
 		{
-			public ItemClickEventArgs (AdapterView parent, View view, int position, long id)
+			internal ItemClickEventArgs (int position)
 			{
-				Parent = parent;
-				View = view;
 				Position = position;
-				Id = id;
 			}
 
-			public AdapterView Parent { get; }
-			public View View { get; }
 			public int Position { get; }
-			public long Id { get; }
 		}
 	}
 
 	public abstract class AbsListView : AdapterView
 	{
-		readonly HashSet<int> checkedPositions = new HashSet<int> ();
 		ChoiceMode choiceMode;
+		int checkedPosition = -1;
 		int downChild = -1;
 
 		protected AbsListView (Context context) : base (context)
@@ -87,21 +73,20 @@ namespace Android.Widget
 			get { return choiceMode; }
 			set {
 				choiceMode = value;
-				checkedPositions.Clear ();
+				checkedPosition = -1;
 				ShowChecks ();
 			}
 		}
 
+		/// <summary>Ignored without a choice mode; in single choice, checking an item unchecks the one before.</summary>
 		public void SetItemChecked (int position, bool value)
 		{
 			if (choiceMode == ChoiceMode.None)
 				return;
-			if (choiceMode == ChoiceMode.Single && value)
-				checkedPositions.Clear ();
 			if (value)
-				checkedPositions.Add (position);
-			else
-				checkedPositions.Remove (position);
+				checkedPosition = position;
+			else if (checkedPosition == position)
+				checkedPosition = -1;
 			ShowChecks ();
 		}
 
@@ -110,14 +95,13 @@ namespace Android.Widget
 		{
 			for (int i = 0; i < ChildCount; i++)
 				if (GetChildAt (i) is ICheckable item)
-					item.Checked = checkedPositions.Contains (i);
+					item.Checked = i == checkedPosition;
 		}
 
-		public override bool PerformItemClick (View view, int position, long id)
+		internal override void PerformItemClick (int position)
 		{
-			if (choiceMode != ChoiceMode.None)
-				SetItemChecked (position, choiceMode == ChoiceMode.Single || !checkedPositions.Contains (position));
-			return base.PerformItemClick (view, position, id);
+			SetItemChecked (position, true);
+			base.PerformItemClick (position);
 		}
 
 		/// <summary>A list takes every touch; lifting the finger on the item it went down on clicks that item.</summary>
@@ -134,7 +118,7 @@ namespace Android.Widget
 			if (e.ActionMasked == MotionEventActions.Down)
 				downChild = child;
 			else if (e.ActionMasked == MotionEventActions.Up && child >= 0 && child == downChild)
-				PerformItemClick (GetChildAt (child), child, Adapter.GetItemId (child));
+				PerformItemClick (child);
 			return true;
 		}
 
@@ -148,19 +132,11 @@ namespace Android.Widget
 
 	public class GridView : AbsListView
 	{
-		public const int AutoFit = -1;
-
 		IListAdapter adapter;
 
 		public GridView (Context context) : base (context)
 		{
 		}
-
-		public GridView (Context context, IAttributeSet attrs) : this (context)
-		{
-		}
-
-		internal int NumColumns { get; set; } = 1;
 
 		/// <summary>Setting an adapter makes a view for every item at once and shows which are checked.</summary>
 		public override IListAdapter Adapter {
@@ -176,35 +152,19 @@ namespace Android.Widget
 			}
 		}
 
-		internal override ViewGroup.LayoutParams GenerateLayoutParams (int width, int height, Func<string, string> attr)
-		{
-			return new LayoutParams (width, height);
-		}
-
-		/// <summary>Rows of columns of equal width; returns the height the rows take.</summary>
+		/// <summary>One column (Android's default numColumns, which the layouts keep): the items one under another;
+		/// returns the height they take.</summary>
 		int Flow (int width, bool place)
 		{
-			int inner = Math.Max (0, width - PaddingLeft - PaddingRight), columns = NumColumns;
-			if (columns == AutoFit) {
-				int first = 0;
-				if (ChildCount > 0)
-					Measure (GetChildAt (0), inner, int.MaxValue / 2, out first, out _, out _);
-				columns = first > 0 ? Math.Max (1, inner / first) : 1;
-			}
-			int columnWidth = inner / Math.Max (1, columns), y = PaddingTop, rowHeight = 0;
+			int inner = Math.Max (0, width - PaddingLeft - PaddingRight), y = PaddingTop;
 			for (int i = 0; i < ChildCount; i++) {
-				if (i % columns == 0) {
-					y += rowHeight;
-					rowHeight = 0;
-				}
 				var c = GetChildAt (i);
-				Measure (c, columnWidth, int.MaxValue / 2, out int w, out int h, out _);
-				int x = PaddingLeft + i % columns * columnWidth;
+				Measure (c, inner, int.MaxValue / 2, out int w, out int h, out _);
 				if (place)
-					c.Layout (x, y, x + Math.Min (w, columnWidth), y + h);
-				rowHeight = Math.Max (rowHeight, h);
+					c.Layout (PaddingLeft, y, PaddingLeft + Math.Min (w, inner), y + h);
+				y += h;
 			}
-			return y + rowHeight + PaddingBottom;
+			return y + PaddingBottom;
 		}
 
 		internal override void LayoutChildren (int width, int height)

@@ -8,9 +8,7 @@ namespace Android.Widget
 {
 	public class ImageView : View
 	{
-		public enum ScaleType { Matrix, FitXy, FitStart, FitCenter, FitEnd, Center, CenterCrop, CenterInside }
-
-		ScaleType scaleType = ScaleType.FitCenter;
+		public enum ScaleType { FitCenter, CenterCrop }
 
 		public ImageView (Context context) : base (context)
 		{
@@ -29,14 +27,12 @@ namespace Android.Widget
 			RequestLayout ();
 		}
 
-		public virtual void SetScaleType (ScaleType scaleType)
-		{
-			this.scaleType = scaleType;
-		}
+		/// <summary>How the bitmap is fitted into the view when it is drawn.</summary>
+		internal ScaleType Scale { get; private set; } = ScaleType.FitCenter;
 
-		public ScaleType GetScaleType ()
+		public void SetScaleType (ScaleType scaleType)
 		{
-			return scaleType;
+			Scale = scaleType;
 		}
 
 		internal override void MeasureContent (int availWidth, int availHeight, out int width, out int height)

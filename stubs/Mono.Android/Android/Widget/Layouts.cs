@@ -1,9 +1,9 @@
 // Stand-in for Android.Widget.FrameLayout, LinearLayout and RelativeLayout of Mono.Android, with their
-// LayoutParams: they place their children by gravity, in a row or column, or by rules and margins.
+// LayoutParams: they place their children by gravity, in a row or column, or by rules (against the parent's
+// edges or centre) and margins.
 using System;
 using System.Collections.Generic;
 using Android.Content;
-using Android.Util;
 using Android.Views;
 
 namespace Android.Widget
@@ -12,8 +12,7 @@ namespace Android.Widget
 
 	public enum LayoutRules
 	{
-		LeftOf = 0, RightOf = 1, Above = 2, Below = 3, AlignParentLeft = 9, AlignParentTop = 10,
-		AlignParentRight = 11, AlignParentBottom = 12, CenterInParent = 13, CenterHorizontal = 14, CenterVertical = 15
+		AlignParentLeft = 9, AlignParentTop = 10, AlignParentRight = 11, AlignParentBottom = 12, CenterInParent = 13, CenterHorizontal = 14
 	}
 
 	static class Placement
@@ -43,10 +42,6 @@ namespace Android.Widget
 		{
 		}
 
-		public FrameLayout (Context context, IAttributeSet attrs) : base (context, attrs)
-		{
-		}
-
 		internal GravityFlags ForegroundGravity { get; private set; }
 
 		public void SetForegroundGravity (GravityFlags foregroundGravity)
@@ -57,13 +52,6 @@ namespace Android.Widget
 		protected internal override ViewGroup.LayoutParams GenerateDefaultLayoutParams ()
 		{
 			return new LayoutParams (ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent);
-		}
-
-		internal override ViewGroup.LayoutParams GenerateLayoutParams (int width, int height, Func<string, string> attr)
-		{
-			var lp = new LayoutParams (width, height) { Gravity = Inflater.GravityOf (attr ("layout_gravity")) };
-			lp.ReadMargins (attr);
-			return lp;
 		}
 
 		internal override void LayoutChildren (int width, int height)
@@ -97,21 +85,12 @@ namespace Android.Widget
 		{
 		}
 
-		public LinearLayout (Context context, IAttributeSet attrs) : base (context, attrs)
-		{
-		}
-
 		public Orientation Orientation { get; set; }
-
-		public void SetGravity (GravityFlags gravity)
-		{
-			this.gravity = gravity;
-			RequestLayout ();
-		}
 
 		public void SetVerticalGravity (GravityFlags verticalGravity)
 		{
-			SetGravity ((gravity & ~GravityFlags.FillVertical) | (verticalGravity & GravityFlags.FillVertical));
+			gravity = (gravity & ~GravityFlags.FillVertical) | (verticalGravity & GravityFlags.FillVertical);
+			RequestLayout ();
 		}
 
 		protected internal override ViewGroup.LayoutParams GenerateDefaultLayoutParams ()
@@ -119,35 +98,24 @@ namespace Android.Widget
 			return new LayoutParams (Orientation == Orientation.Vertical ? ViewGroup.LayoutParams.MatchParent : ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
 		}
 
-		internal override ViewGroup.LayoutParams GenerateLayoutParams (int width, int height, Func<string, string> attr)
-		{
-			var lp = new LayoutParams (width, height) { Gravity = Inflater.GravityOf (attr ("layout_gravity")) };
-			float.TryParse (attr ("layout_weight"), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out float weight);
-			lp.Weight = weight;
-			lp.ReadMargins (attr);
-			return lp;
-		}
-
-		/// <summary>Sizes of the children along and across the line, the space they take, and their weights.</summary>
-		void MeasureLine (int width, int height, out List<(View c, int along, int across, MarginLayoutParams m)> line, out int used, out float weights)
+		/// <summary>Sizes of the children along and across the line, and the space they take.</summary>
+		void MeasureLine (int width, int height, out List<(View c, int along, int across, MarginLayoutParams m)> line, out int used)
 		{
 			bool vertical = Orientation == Orientation.Vertical;
 			line = new List<(View, int, int, MarginLayoutParams)> ();
 			used = 0;
-			weights = 0;
 			foreach (var c in Children) {
 				if (c.Visibility == ViewStates.Gone)
 					continue;
 				Measure (c, width, height, out int w, out int h, out var m);
 				line.Add ((c, vertical ? h : w, vertical ? w : h, m));
 				used += vertical ? h + m.TopMargin + m.BottomMargin : w + m.LeftMargin + m.RightMargin;
-				weights += (c.LayoutParameters as LayoutParams)?.Weight ?? 0;
 			}
 		}
 
 		internal override void MeasureContent (int availWidth, int availHeight, out int width, out int height)
 		{
-			MeasureLine (availWidth - PaddingLeft - PaddingRight, availHeight - PaddingTop - PaddingBottom, out var line, out int used, out _);
+			MeasureLine (availWidth - PaddingLeft - PaddingRight, availHeight - PaddingTop - PaddingBottom, out var line, out int used);
 			int across = 0;
 			bool vertical = Orientation == Orientation.Vertical;
 			foreach (var (c, _, a, m) in line)
@@ -158,17 +126,13 @@ namespace Android.Widget
 
 		internal override void LayoutChildren (int width, int height)
 		{
-			// Children follow one another; what space is left goes to weighted ones, else the gravity places the line.
+			// Children follow one another; the gravity places the line.
 			bool vertical = Orientation == Orientation.Vertical;
 			int innerW = width - PaddingLeft - PaddingRight, innerH = height - PaddingTop - PaddingBottom;
-			MeasureLine (innerW, innerH, out var line, out int used, out float weights);
-			int free = (vertical ? innerH : innerW) - used;
+			MeasureLine (innerW, innerH, out var line, out int used);
 			int pos = vertical ? PaddingTop : PaddingLeft;
-			if (weights <= 0)
-				pos = Placement.Place (vertical ? Placement.Vertical (gravity) : Placement.Horizontal (gravity), pos, pos + (vertical ? innerH : innerW), used, 0, 0);
-			foreach (var (c, along0, across, m) in line) {
-				float weight = (c.LayoutParameters as LayoutParams)?.Weight ?? 0;
-				int along = along0 + (weights > 0 && free > 0 ? (int)(free * weight / weights) : 0);
+			pos = Placement.Place (vertical ? Placement.Vertical (gravity) : Placement.Horizontal (gravity), pos, pos + (vertical ? innerH : innerW), used, 0, 0);
+			foreach (var (c, along, across, m) in line) {
 				var g = (c.LayoutParameters as LayoutParams)?.Gravity ?? GravityFlags.NoGravity;
 				if (g == GravityFlags.NoGravity)
 					g = gravity;
@@ -193,7 +157,6 @@ namespace Android.Widget
 			}
 
 			public GravityFlags Gravity { get; set; }
-			public float Weight { get; set; }
 		}
 	}
 
@@ -203,68 +166,43 @@ namespace Android.Widget
 		{
 		}
 
-		public RelativeLayout (Context context, IAttributeSet attrs) : base (context, attrs)
-		{
-		}
-
 		internal override ViewGroup.LayoutParams GenerateLayoutParams (int width, int height, Func<string, string> attr)
 		{
 			var lp = new LayoutParams (width, height);
 			lp.ReadMargins (attr);
-			foreach (LayoutRules rule in Enum.GetValues (typeof (LayoutRules))) {
-				var name = "layout_" + char.ToLowerInvariant (rule.ToString () [0]) + rule.ToString ().Substring (1);
-				var value = attr (rule == LayoutRules.LeftOf ? "layout_toLeftOf" : rule == LayoutRules.RightOf ? "layout_toRightOf" : name);
-				if (value == "true")
+			foreach (LayoutRules rule in Enum.GetValues (typeof (LayoutRules)))
+				if (attr ("layout_" + char.ToLowerInvariant (rule.ToString () [0]) + rule.ToString ().Substring (1)) == "true")
 					lp.AddRule (rule);
-				else if (value != null && value != "false")
-					lp.AddRule (rule, Inflater.IdOf (Context, value));
-			}
 			return lp;
 		}
 
 		internal override void LayoutChildren (int width, int height)
 		{
-			// Twice over, so a child may name a sibling that comes after it as its anchor.
-			var boxes = new Dictionary<int, (int l, int t, int r, int b)> ();
-			var placed = new List<(View c, int l, int t, int r, int b)> ();
-			for (int pass = 0; pass < 2; pass++) {
-				placed.Clear ();
-				foreach (var c in Children) {
-					if (c.Visibility == ViewStates.Gone)
-						continue;
-					var lp = c.LayoutParameters ?? new LayoutParams (ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
-					var m = lp as MarginLayoutParams ?? new MarginLayoutParams (0, 0);
-					var rules = (lp as LayoutParams)?.Rules ?? new int [16];
-					int? Anchor (LayoutRules rule, Func<(int l, int t, int r, int b), int> side) =>
-						rules [(int)rule] != 0 && boxes.TryGetValue (rules [(int)rule], out var box) ? side (box) : (int?)null;
-					int cw = 0, ch = 0;
-					if (lp.Width == ViewGroup.LayoutParams.WrapContent || lp.Height == ViewGroup.LayoutParams.WrapContent)
-						c.MeasureContent (width - PaddingLeft - PaddingRight - m.LeftMargin - m.RightMargin, height - PaddingTop - PaddingBottom - m.TopMargin - m.BottomMargin, out cw, out ch);
-					Axis (lp.Width, cw, width, PaddingLeft, PaddingRight, m.LeftMargin, m.RightMargin,
-						rules [(int)LayoutRules.AlignParentLeft] != 0, rules [(int)LayoutRules.AlignParentRight] != 0,
-						Anchor (LayoutRules.RightOf, b => b.r), Anchor (LayoutRules.LeftOf, b => b.l),
-						rules [(int)LayoutRules.CenterInParent] != 0 || rules [(int)LayoutRules.CenterHorizontal] != 0, out int l, out int w);
-					Axis (lp.Height, ch, height, PaddingTop, PaddingBottom, m.TopMargin, m.BottomMargin,
-						rules [(int)LayoutRules.AlignParentTop] != 0, rules [(int)LayoutRules.AlignParentBottom] != 0,
-						Anchor (LayoutRules.Below, b => b.b), Anchor (LayoutRules.Above, b => b.t),
-						rules [(int)LayoutRules.CenterInParent] != 0 || rules [(int)LayoutRules.CenterVertical] != 0, out int t, out int h);
-					if (c.Id != NoId)
-						boxes [c.Id] = (l, t, l + w, t + h);
-					placed.Add ((c, l, t, l + w, t + h));
-				}
+			foreach (var c in Children) {
+				if (c.Visibility == ViewStates.Gone)
+					continue;
+				var lp = c.LayoutParameters ?? new LayoutParams (ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
+				var m = lp as MarginLayoutParams ?? new MarginLayoutParams (0, 0);
+				var rules = (lp as LayoutParams)?.Rules ?? new int [16];
+				bool Has (LayoutRules rule) => rules [(int)rule] != 0;
+				int cw = 0, ch = 0;
+				if (lp.Width == ViewGroup.LayoutParams.WrapContent || lp.Height == ViewGroup.LayoutParams.WrapContent)
+					c.MeasureContent (width - PaddingLeft - PaddingRight - m.LeftMargin - m.RightMargin, height - PaddingTop - PaddingBottom - m.TopMargin - m.BottomMargin, out cw, out ch);
+				Axis (lp.Width, cw, width, PaddingLeft, PaddingRight, m.LeftMargin, m.RightMargin, Has (LayoutRules.AlignParentLeft),
+					Has (LayoutRules.AlignParentRight), Has (LayoutRules.CenterInParent) || Has (LayoutRules.CenterHorizontal), out int l, out int w);
+				Axis (lp.Height, ch, height, PaddingTop, PaddingBottom, m.TopMargin, m.BottomMargin, Has (LayoutRules.AlignParentTop),
+					Has (LayoutRules.AlignParentBottom), Has (LayoutRules.CenterInParent), out int t, out int h);
+				c.Layout (l, t, l + w, t + h);
 			}
-			foreach (var (c, l, t, r, b) in placed)
-				c.Layout (l, t, r, b);
 		}
 
-		/// <summary>One side of a child: its start and length from the parent's edges, anchors and centring.</summary>
+		/// <summary>One side of a child: its start and length from the parent's edges and centring.</summary>
 		static void Axis (int spec, int content, int size, int padLo, int padHi, int marginLo, int marginHi,
-			bool alignLo, bool alignHi, int? anchorLo, int? anchorHi, bool center, out int start, out int length)
+			bool alignLo, bool alignHi, bool center, out int start, out int length)
 		{
-			int lo = alignLo ? padLo : anchorLo ?? padLo, hi = alignHi ? size - padHi : anchorHi ?? size - padHi;
-			bool loSet = alignLo || anchorLo != null, hiSet = alignHi || anchorHi != null;
-			length = Extent (loSet && hiSet && spec < 0 ? ViewGroup.LayoutParams.MatchParent : spec, hi - lo - marginLo - marginHi, content);
-			start = loSet ? lo + marginLo : hiSet ? hi - marginHi - length : center ? (size - length) / 2 : lo + marginLo;
+			int lo = padLo, hi = size - padHi;
+			length = Extent (alignLo && alignHi && spec < 0 ? ViewGroup.LayoutParams.MatchParent : spec, hi - lo - marginLo - marginHi, content);
+			start = alignLo ? lo + marginLo : alignHi ? hi - marginHi - length : center ? (size - length) / 2 : lo + marginLo;
 		}
 
 		public new class LayoutParams : MarginLayoutParams
@@ -278,11 +216,6 @@ namespace Android.Widget
 			public void AddRule (LayoutRules verb)
 			{
 				Rules [(int)verb] = -1;
-			}
-
-			public void AddRule (LayoutRules verb, int anchor)
-			{
-				Rules [(int)verb] = anchor;
 			}
 		}
 	}

@@ -18,10 +18,6 @@ namespace Android.Widget
 			TextSize = 14;
 		}
 
-		public TextView (Context context, IAttributeSet attrs) : this (context)
-		{
-		}
-
 		public string Text {
 			get { return text.ToString (); }
 			set { TextFormatted = new Android.Text.SpannedString (value ?? ""); }
@@ -46,8 +42,8 @@ namespace Android.Widget
 
 		public void SetTextSize (ComplexUnitType unit, float size)
 		{
-			// Density 1: dip and sp are pixels; a point is 1/72 inch at 160 dpi.
-			TextSize = size * (unit == ComplexUnitType.Pt ? 160f / 72 : unit == ComplexUnitType.In ? 160 : unit == ComplexUnitType.Mm ? 160 / 25.4f : 1);
+			// Density 1: a dip is a pixel.
+			TextSize = size;
 			RequestLayout ();
 		}
 
@@ -81,10 +77,6 @@ namespace Android.Widget
 			SetPadding (8, 8, 8, 8);
 		}
 
-		public Button (Context context, IAttributeSet attrs) : this (context)
-		{
-		}
-
 		internal override void MeasureContent (int availWidth, int availHeight, out int width, out int height)
 		{
 			// A button is at least 88×48 dp.
@@ -99,10 +91,6 @@ namespace Android.Widget
 		public EditText (Context context) : base (context)
 		{
 			Clickable = true;
-		}
-
-		public EditText (Context context, IAttributeSet attrs) : this (context)
-		{
 		}
 	}
 }

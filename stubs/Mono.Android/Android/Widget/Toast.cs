@@ -5,18 +5,16 @@ namespace Android.Widget
 {
 	public class Toast : Java.Lang.Object
 	{
-		Toast (string text, ToastLength duration)
+		Toast (string text)
 		{
 			Text = text;
-			Duration = duration;
 		}
 
 		internal string Text { get; }
-		internal ToastLength Duration { get; }
 
 		public static Toast MakeText (Context context, string text, ToastLength duration)
 		{
-			return new Toast (text, duration);
+			return new Toast (text);
 		}
 
 		public void Show ()

@@ -3,7 +3,6 @@ namespace Android.Widget
 {
 	public enum ToastLength
 	{
-		Short = 0,
-		Long = 1
+		Short = 0
 	}
 }
