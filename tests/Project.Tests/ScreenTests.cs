@@ -49,18 +49,22 @@ namespace Project.Tests
 			Assert.True (host.WaitFor (() => host.Activity is T, 30000), "still on " + host.Activity);
 		}
 
-		/// <summary>Crop screen: the face taken from the background, moved, Done; position screen: moved, mirrored, Done.</summary>
-		static void InsertFace (DeviceHost host)
+		/// <summary>Crop screen: the face taken from the background, the gesture (if any), Done; on to the position screen.</summary>
+		static void CropFromBackground (DeviceHost host, Action gesture = null)
 		{
 			host.Tap ("addFaceBtnOpen");
 			Await<FaceCropActivity> (host);
 			host.Tap ("imgOptionsBtn");
 			host.TapMenuItem ("popupTakeFromBg");
-			host.Tap ("tooltipNextBtn");
-			host.Drag (640, 400, 700, 430);
+			gesture?.Invoke ();
 			host.Tap ("cropBtn");
 			Await<FacePositionActivity> (host);
-			host.Tap ("btLeft");
+		}
+
+		/// <summary>Crop screen: the face moved, Done; position screen: moved, mirrored, Done.</summary>
+		static void InsertFace (DeviceHost host)
+		{
+			CropFromBackground (host, () => host.Drag (640, 400, 700, 430));
 			host.Drag (640, 400, 560, 380);
 			host.Tap ("btnFace");
 			host.Tap ("btnSmile");
@@ -254,12 +258,7 @@ namespace Project.Tests
 			host.Back ();
 			Await<MainActivity> (host);
 
-			host.Tap ("addFaceBtnOpen");
-			Await<FaceCropActivity> (host);
-			host.Tap ("imgOptionsBtn");
-			host.TapMenuItem ("popupTakeFromBg");
-			host.Tap ("cropBtn");
-			Await<FacePositionActivity> (host);
+			CropFromBackground (host);
 			host.Back ();
 			Await<FaceCropActivity> (host);
 			Assert.True (Enabled (host, "cropBtn"));
@@ -271,13 +270,7 @@ namespace Project.Tests
 		{
 			var host = Start ();
 			NewFromGallery (host);
-			host.Tap ("addFaceBtnOpen");
-			Await<FaceCropActivity> (host);
-			host.Tap ("imgOptionsBtn");
-			host.TapMenuItem ("popupTakeFromBg");
-			host.Tap ("cropBtn");
-			Await<FacePositionActivity> (host);
-			host.Tap ("btLeft");
+			CropFromBackground (host);
 			Func<float []> values = () => SharedStaticMemory.CurrentComposition.BgPositioningTransform.AndroidValues;
 
 			// The render loop stores the transform, then clears its flag: each gesture waits for the one before to settle.
