@@ -49,16 +49,21 @@ namespace Project.Tests
 			Assert.True (host.WaitFor (() => host.Activity is T, 30000), "still on " + host.Activity);
 		}
 
-		/// <summary>Crop screen: the face taken from the background, the gesture (if any), Done; on to the position screen.</summary>
+		/// <summary>Crop screen: the face taken from the background, its tutorial tapped away, the gesture (if any), Done;
+		/// on to the position screen, its tutorial tapped away.</summary>
 		static void CropFromBackground (DeviceHost host, Action gesture = null)
 		{
 			host.Tap ("addFaceBtnOpen");
 			Await<FaceCropActivity> (host);
 			host.Tap ("imgOptionsBtn");
 			host.TapMenuItem ("popupTakeFromBg");
+			host.Tap ("tooltipNextBtn");
+			Assert.False (Shown (host, "tooltipViewFaceCrop"));
 			gesture?.Invoke ();
 			host.Tap ("cropBtn");
 			Await<FacePositionActivity> (host);
+			host.Tap ("btLeft");
+			Assert.False (Shown (host, "MyView"));
 		}
 
 		/// <summary>Crop screen: the face moved, Done; position screen: moved, mirrored, Done.</summary>
