@@ -75,6 +75,27 @@ namespace Project.Tests
 				c.Undo ();
 				Assert.Equal ("v1", Final ());
 				Assert.False (c.CanUndo ());
+
+				// After the wrap: undo, a new edit, the history back, then forth again through a redo's undo.
+				foreach (var version in new[] { "v1", "v2" }) {
+					c.CompositionWillChange ();
+					Final (version);
+				}
+				c.CompositionWillChange ();
+				Final ("v3");
+				c.Undo ();
+				c.CompositionWillChange ();
+				Final ("v4");
+				c.Undo ();
+				Assert.Equal ("v2", Final ());
+				c.Undo ();
+				Assert.Equal ("v1", Final ());
+				c.Redo ();
+				c.Undo ();
+				c.Redo ();
+				Assert.Equal ("v2", Final ());
+				c.Redo ();
+				Assert.Equal ("v4", Final ());
 			} finally {
 				SharedStaticMemory.Cfg.NumberOfUndoLevels = new FriendBlenderConfig ().NumberOfUndoLevels;
 			}

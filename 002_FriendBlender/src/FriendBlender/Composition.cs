@@ -111,10 +111,13 @@ namespace FriendBlender
 		
 		public void CompositionWillChange(bool isRedoing = false)
 		{
-			// Undo files are named by list position: with 3 entries the next snapshot is "3.jpg".
+			// Undo files take the lowest number that no undo entry uses, nor, while redoing, a redo
+			// entry that Undo would write back to: with "0.jpg" and "2.jpg" listed the next is "1.jpg".
 			// Once the list holds NumberOfUndoLevels entries, the oldest file is reused instead,
 			// so at most that many undo files exist.
-			var savePath = String.Format(IMG_COMP_UNDO_BASE_URI, undoImgPathList.Count);
+			var savePath = Enumerable.Range(0, SharedStaticMemory.Cfg.NumberOfUndoLevels)
+				.Select(i => String.Format(IMG_COMP_UNDO_BASE_URI, i))
+				.FirstOrDefault(path => !undoImgPathList.Contains(path) && !(isRedoing && redoImgPathStack.Contains(path.Replace("undo", "redo"))));
 			if (undoImgPathList.Count >= SharedStaticMemory.Cfg.NumberOfUndoLevels)
 			{
 				savePath = undoImgPathList[0];
