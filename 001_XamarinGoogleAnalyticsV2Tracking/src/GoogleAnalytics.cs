@@ -236,12 +236,11 @@ namespace Xamarin.GoogleAnalyticsV2.Tracking
 					__ret = global::Java.Lang.Object.GetObject<global::Xamarin.GoogleAnalyticsV2.Tracking.Tracker> (JNIEnv.CallObjectMethod (Handle, id_getTracker_Ljava_lang_String_, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
 				else
 					__ret = global::Java.Lang.Object.GetObject<global::Xamarin.GoogleAnalyticsV2.Tracking.Tracker> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getTracker", "(Ljava/lang/String;)Lcom/google/analytics/tracking/android/Tracker;"), new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
-				// The string's local reference is deleted only after the call returns, since the
-				// Java method reads it during the call; if the call throws, this line is skipped
-				// and the reference stays until the JNI frame ends.
-				JNIEnv.DeleteLocalRef (native_p0);
 				return __ret;
 			} finally {
+				// The string's local reference is deleted only after the call returns, since the
+				// Java method reads it during the call, and also when the call throws.
+				JNIEnv.DeleteLocalRef (native_p0);
 			}
 		}
 
@@ -310,10 +309,9 @@ namespace Xamarin.GoogleAnalyticsV2.Tracking
 					JNIEnv.CallVoidMethod (Handle, id_sendHit_Ljava_util_Map_, new JValue (native_p0));
 				else
 					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "sendHit", "(Ljava/util/Map;)V"), new JValue (native_p0));
-				// The map handle made above is released only on the normal path; a thrown call
-				// skips this, so the local reference then lives until the frame is popped.
-				JNIEnv.DeleteLocalRef (native_p0);
 			} finally {
+				// The map handle made above is released after the call, also when it throws.
+				JNIEnv.DeleteLocalRef (native_p0);
 			}
 		}
 

@@ -70,7 +70,7 @@ namespace FriendBlender
 			TutorialMainScreenInsertFace.Arrow = ArrowPosition.ToolbarBottomCenter;
 			
 			
-			txt = @"<h1>Save and share</h>" +
+			txt = @"<h1>Save and share</h1>" +
 				"<p>your composition by tapping the <b>Save</b> button in the top right corner.</p>";
 			TutorialMainScreenExport = new Tutorial (txt, () => {
 				bool inserted = true;
@@ -142,9 +142,7 @@ namespace FriendBlender
 					!SharedStaticMemory.CurrentComposition.InsertedAtLeastOneFace;
 			});
 			TutorialPositionScreen.HidesWithTap = true;
-			// Sets the crop-screen tutorial's arrow again; TutorialPositionScreen keeps its
-			// default arrow.
-			TutorialCropScreenCropFace.Arrow = ArrowPosition.None;
+			TutorialPositionScreen.Arrow = ArrowPosition.None;
 			#endregion tutorials
 		}
 

@@ -46,6 +46,7 @@ namespace FriendBlender.Droid {
         internal const int camIntentRequestCode = 5;
         internal const int imgPickerIntentRequestCode = 17;
         internal static Java.IO.File CAM_PICTURE_FILE;
+        const string CamPictureFileKey = "camPictureFile";
 
         public bool isImagePicking = false;
 
@@ -69,6 +70,17 @@ namespace FriendBlender.Droid {
             _runtime = Java.Lang.Runtime.GetRuntime();
 
             isImagePicking = false;
+
+            // The camera's file comes back from the saved state when the process was killed while
+            // the camera app was in front.
+            if (bundle != null && bundle.GetString(CamPictureFileKey) != null)
+                CAM_PICTURE_FILE = new Java.IO.File(bundle.GetString(CamPictureFileKey));
+        }
+
+        protected override void OnSaveInstanceState(Bundle outState) {
+            base.OnSaveInstanceState(outState);
+            if (CAM_PICTURE_FILE != null)
+                outState.PutString(CamPictureFileKey, CAM_PICTURE_FILE.AbsolutePath);
         }
 
         public void startImagePicker() {
@@ -129,8 +141,8 @@ namespace FriendBlender.Droid {
 
                 float scale = 1;
 
-                System.IO.Stream inputImageStream1 = ContentResolver.OpenInputStream(data.Data);
-                System.IO.Stream inputImageStream2 = ContentResolver.OpenInputStream(data.Data);
+                using System.IO.Stream inputImageStream1 = ContentResolver.OpenInputStream(data.Data);
+                using System.IO.Stream inputImageStream2 = ContentResolver.OpenInputStream(data.Data);
 
                 using (Bitmap inpImg = BitmapHelper.FromStream(inputImageStream1, inputImageStream2, false, MaxImageSize, MaxImageSize, out scale, null)) {
                     

@@ -201,12 +201,16 @@ namespace FriendBlender.Droid
 					// with nothing to draw.
 					if (canvasV.Bmp != null) {
 						// Each detector gets its own copy of the event via Obtain, so one
-						// detector's handling cannot alter what the next sees.
-						m.OnTouchEvent (MotionEvent.Obtain (e.Event));
-						// Rotation needs two pointers, so it is fed only for two-finger events.
-						if (e.Event.PointerCount == 2)
-							r.OnTouchEvent (MotionEvent.Obtain (e.Event));
-						s.OnTouchEvent (MotionEvent.Obtain (e.Event));
+						// detector's handling cannot alter what the next sees. The listeners change
+						// sourceTransform under its lock, which the render thread takes while it
+						// clamps and draws it.
+						lock (sourceTransform) {
+							m.OnTouchEvent (MotionEvent.Obtain (e.Event));
+							// Rotation needs two pointers, so it is fed only for two-finger events.
+							if (e.Event.PointerCount == 2)
+								r.OnTouchEvent (MotionEvent.Obtain (e.Event));
+							s.OnTouchEvent (MotionEvent.Obtain (e.Event));
+						}
 						needsProcessing = true;
 					}
 				});
@@ -245,32 +249,36 @@ namespace FriendBlender.Droid
 						if (needsProcessing) {
 							// A short extra wait lets several touch updates merge into one render.
 							Thread.Sleep (5);
+							// Cleared before rendering, so a touch that lands during the render is
+							// drawn in the next pass.
+							needsProcessing = false;
 
-							// limit to a maximum size
-							var currentScale = BitmapHelper.CurrentScale (sourceTransform);
-							// Scale is clamped between 0.5 and 10 times the initial fit, keeping
-							// the face from shrinking to nothing or growing without limit.
-							if (currentScale < 0.5f * initialFaceScale) {
-								var snapPoint = GetImgCenterInView ();
-								sourceTransform.PreScale (0.5f * initialFaceScale / currentScale, 0.5f * initialFaceScale / currentScale, snapPoint.X, snapPoint.Y);
-							}
-							if (currentScale > 10f * initialFaceScale) {
-								var snapPoint = GetImgCenterInView ();
-								sourceTransform.PreScale (10f * initialFaceScale / currentScale, 10f * initialFaceScale / currentScale, snapPoint.X, snapPoint.Y);
-							}
-							// store matrix in composition
-							sourceTransform.GetValues (transformVals);
-							// Stored on every render so the composition always holds the latest
-							// framing.
-							SharedStaticMemory.CurrentComposition.FaceCropTransform.AndroidValues = transformVals;
+							lock (sourceTransform) {
+								// limit to a maximum size
+								var currentScale = BitmapHelper.CurrentScale (sourceTransform);
+								// Scale is clamped between 0.5 and 10 times the initial fit, keeping
+								// the face from shrinking to nothing or growing without limit.
+								if (currentScale < 0.5f * initialFaceScale) {
+									var snapPoint = GetImgCenterInView ();
+									sourceTransform.PreScale (0.5f * initialFaceScale / currentScale, 0.5f * initialFaceScale / currentScale, snapPoint.X, snapPoint.Y);
+								}
+								if (currentScale > 10f * initialFaceScale) {
+									var snapPoint = GetImgCenterInView ();
+									sourceTransform.PreScale (10f * initialFaceScale / currentScale, 10f * initialFaceScale / currentScale, snapPoint.X, snapPoint.Y);
+								}
+								// store matrix in composition
+								sourceTransform.GetValues (transformVals);
+								// Stored on every render so the composition always holds the latest
+								// framing.
+								SharedStaticMemory.CurrentComposition.FaceCropTransform.AndroidValues = transformVals;
 
-							// render
-							myCanvas.DrawColor (Color.White);
-							myCanvas.DrawBitmap (sourceBmp, sourceTransform, p);
+								// render
+								myCanvas.DrawColor (Color.White);
+								myCanvas.DrawBitmap (sourceBmp, sourceTransform, p);
+							}
 							// Draws the off-screen bitmap onto the surface with the view's
 							// fit-to-size matrix.
 							canvasV.Render ();
-							needsProcessing = false;
 						}
 					}
 					Console.WriteLine ("facecrop render ENDED");
@@ -373,9 +381,10 @@ namespace FriendBlender.Droid
 			// Reset on every resume, including the return from picking.
 			isImagePicking = false;
 			updateView ();
-			// Task.Start throws if the task was already started, so resuming without a rebuild
-			// relies on a fresh task.
-			renderTask.Start ();
+			// A return from picking without a rebuild finds the render loop still running; Task.Start
+			// would throw on it.
+			if (renderTask.Status == TaskStatus.Created)
+				renderTask.Start ();
 			base.OnResume ();
 		}
 

@@ -168,13 +168,16 @@ namespace FriendBlender.Droid
 			facePaint.Alpha = 160;
 
 			// Each detector gets its own copy of the event; rotation is only fed when exactly two
-			// fingers are down.
+			// fingers are down. The listeners change bgTransform under its lock, which the render
+			// thread takes while it clamps and draws it.
 			canvasV.Touch += (object sender, View.TouchEventArgs e) => {
-				m.OnTouchEvent (Android.Views.MotionEvent.Obtain(e.Event));
-				if (e.Event.PointerCount == 2) {
-					r.OnTouchEvent (Android.Views.MotionEvent.Obtain(e.Event));
+				lock (bgTransform) {
+					m.OnTouchEvent (Android.Views.MotionEvent.Obtain(e.Event));
+					if (e.Event.PointerCount == 2) {
+						r.OnTouchEvent (Android.Views.MotionEvent.Obtain(e.Event));
+					}
+					s.OnTouchEvent (Android.Views.MotionEvent.Obtain(e.Event));
 				}
-				s.OnTouchEvent (Android.Views.MotionEvent.Obtain(e.Event));
 				needsProcessing = true;
 			};
 
@@ -229,26 +232,30 @@ namespace FriendBlender.Droid
 
 					if (needsProcessing) {
 						System.Threading.Thread.Sleep (5);
-						float curScale = Torlalor.Droid.BitmapHelper.CurrentScale (bgTransform);
-						// Background scale is clamped to 0.3–12 by rescaling about the image
-						// centre, e.g. a scale of 0.15 is multiplied by 2.
-						if (curScale < 0.3f) {
-							var center = GetImgCenterInView ();
-							bgTransform.PreScale (0.3f / curScale, 0.3f / curScale, center.X, center.Y);
+						// Cleared before rendering, so a touch that lands during the render is drawn
+						// in the next pass.
+						needsProcessing = false;
+						lock (bgTransform) {
+							float curScale = Torlalor.Droid.BitmapHelper.CurrentScale (bgTransform);
+							// Background scale is clamped to 0.3–12 by rescaling about the image
+							// centre, e.g. a scale of 0.15 is multiplied by 2.
+							if (curScale < 0.3f) {
+								var center = GetImgCenterInView ();
+								bgTransform.PreScale (0.3f / curScale, 0.3f / curScale, center.X, center.Y);
+							}
+							if (curScale > 12) {
+								var center = GetImgCenterInView ();
+								bgTransform.PreScale (12 / curScale, 12 / curScale, center.X, center.Y);
+							}
+							bgTransform.GetValues (transformVals);
+							SharedStaticMemory.CurrentComposition.BgPositioningTransform.AndroidValues = transformVals;
+							myCanvas.DrawColor (Android.Graphics.Color.White);
+							myCanvas.DrawBitmap (bmpCurrentComp, bgTransform, p);
 						}
-						if (curScale > 12) {
-							var center = GetImgCenterInView ();
-							bgTransform.PreScale (12 / curScale, 12 / curScale, center.X, center.Y);
-						}
-						bgTransform.GetValues (transformVals);
-						SharedStaticMemory.CurrentComposition.BgPositioningTransform.AndroidValues = transformVals;
-						myCanvas.DrawColor (Android.Graphics.Color.White);
-						myCanvas.DrawBitmap (bmpCurrentComp, bgTransform, p);
 						// The face is drawn semi-transparent (alpha 160) while moving so the
 						// background under it stays visible.
 						myCanvas.DrawBitmap (bmpFaceCropMasked, constFaceTransform, facePaint);
 						canvasV.Render ();
-						needsProcessing = false;
 
 						// The full blend runs only after 400 ms without changes, so it is not
 						// computed during gestures.
@@ -279,9 +286,9 @@ namespace FriendBlender.Droid
 					needsProcessing = false;
 					isActive = false;
 					try {
-						// Waiting up to 500 ms lets the render loop leave before the bitmaps it
-						// draws are recycled.
-						renderTask.Wait (500);
+						// Waiting for the render loop to leave, however long its blend takes, keeps
+						// it from drawing the bitmaps recycled below.
+						renderTask.Wait ();
 					} catch {
 					} // should be fine
 					saveCurrentComposition ();
@@ -321,7 +328,7 @@ namespace FriendBlender.Droid
 		{
 			needsProcessing = false;
 			isActive = false;
-			renderTask.Wait (500);
+			renderTask.Wait ();
 			bmpCurrentComp.Recycle ();
 			bmpFaceCrop.Recycle ();
 			bmpFaceCropMasked.Recycle ();

@@ -30,8 +30,11 @@ namespace FriendBlender.Droid
 			if (parent == null)
 				throw new NullReferenceException ("parent layout is null");
 
-			// Arrow images are 128 units wide; the default 100 target gives a scale of about 0.78.
-			var scale = targetWidthDip / baseRect.Width;
+			// Arrow images are 128 units wide; the default 100 dp target gives a scale of about 0.78
+			// at density 1, twice that at density 2.
+			var metrics = new DisplayMetrics ();
+			display.GetMetrics (metrics);
+			var scale = targetWidthDip * metrics.Density / baseRect.Width;
 			Android.Graphics.Point size = new Android.Graphics.Point ();
 			display.GetSize (size);
 

@@ -11,5 +11,16 @@ namespace Android.OS
 	public sealed class Bundle : Java.Lang.Object
 	{
 		internal readonly Dictionary<string, object> Values = new Dictionary<string, object> ();
+
+		public void PutString (string key, string value)
+		{
+			Values [key] = value;
+		}
+
+		/// <summary>The string under the key, or null when there is none.</summary>
+		public string GetString (string key)
+		{
+			return Values.TryGetValue (key, out var value) ? value as string : null;
+		}
 	}
 }
