@@ -149,6 +149,15 @@ namespace Project.Tests
 				Assert.Equal ((200, 300), (final.Width, final.Height));
 				Assert.True (new Color (final.GetPixel (100, 20)).R > 200 && new Color (final.GetPixel (100, 280)).B > 200);
 			}
+
+			// The process killed while the camera is in front: the photo's file comes back from the saved state.
+			host.Tap ("newCompBtn");
+			host.TapMenuItem ("camOption");
+			host.KillApp ();
+			BaseActivity.CAM_PICTURE_FILE = null;
+			host.Pick (GraphicsTests.Image (120, 80, (x, y) => SKColors.Green, 1));
+			using (var final = BitmapHelper.FromFile (Composition.IMG_COMP_FINAL_URI))
+				Assert.Equal ((120, 80), (final.Width, final.Height));
 		}
 
 		[Fact]

@@ -30,6 +30,9 @@ namespace Android.App
 		internal State LifecycleState { get; private set; }
 		internal bool IsFinishing { get; private set; }
 
+		/// <summary>What OnSaveInstanceState wrote when it last stopped; OnCreate gets it when the activity is made anew.</summary>
+		internal Bundle SavedState { get; set; }
+
 		/// <summary>Its window is on screen: started and not yet stopped.</summary>
 		internal bool IsVisible => LifecycleState == State.Started || LifecycleState == State.Resumed || LifecycleState == State.Paused;
 
@@ -75,7 +78,7 @@ namespace Android.App
 			while (LifecycleState != target) {
 				switch (LifecycleState) {
 				case State.New:
-					OnCreate (null);
+					OnCreate (SavedState);
 					LifecycleState = State.Created;
 					break;
 				case State.Created:
@@ -99,7 +102,7 @@ namespace Android.App
 						break;
 					}
 					if (!IsFinishing)
-						OnSaveInstanceState (new Bundle ());
+						OnSaveInstanceState (SavedState = new Bundle ());
 					OnStop ();
 					LifecycleState = State.Stopped;
 					break;

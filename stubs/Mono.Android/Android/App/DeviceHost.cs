@@ -213,6 +213,25 @@ namespace Android.App
 			});
 		}
 
+		/// <summary>The system kills the app's process while another app is on screen: each activity is made anew, to be
+		/// created from its saved state when it comes back. Resetting the app's statics is the caller's part.</summary>
+		public void KillApp ()
+		{
+			Drive (() => {
+				var (name, intent, caller, requestCode) = other ?? throw new InvalidOperationException ("No other app is open");
+				lock (activities)
+					for (int i = 0; i < activities.Count; i++) {
+						var fresh = (Activity)Activator.CreateInstance (activities [i].GetType ());
+						fresh.Host = this;
+						fresh.SavedState = activities [i].SavedState;
+						if (activities [i] == caller)
+							caller = fresh;
+						activities [i] = fresh;
+					}
+				other = (name, intent, caller, requestCode);
+			});
+		}
+
 		/// <summary>Answers the gallery with a content:// Uri of the file, or the camera by copying the file to its EXTRA_OUTPUT.</summary>
 		public void Pick (string file)
 		{
