@@ -277,6 +277,19 @@ namespace Project.Tests
 			Await<FaceCropActivity> (host);
 			Assert.True (Enabled (host, "cropBtn"));
 			Assert.Equal ("Change Image", Text (host, "imgOptionsBtn"));
+
+			// A 2000 px face takes the blend, which starts 1.4 s after the screen opens, most of a second: back during it
+			// waits for the render loop, which ends without drawing a recycled bitmap.
+			host.Back ();
+			Await<MainActivity> (host);
+			NewFromGallery (host, GraphicsTests.Image (2000, 2000, pattern));
+			CropFromBackground (host);
+			var position = host.Activity;
+			host.Wait (1500);
+			host.Back ();
+			Await<FaceCropActivity> (host);
+			var render = (System.Threading.Tasks.Task)typeof (FacePositionActivity).GetField ("renderTask", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue (position);
+			Assert.True (render.Wait (5000) && render.Status == System.Threading.Tasks.TaskStatus.RanToCompletion, render.Exception?.ToString ());
 		}
 
 		[Fact]
