@@ -300,7 +300,7 @@ namespace Project.Tests
 			CropFromBackground (host);
 			Func<float []> values = () => SharedStaticMemory.CurrentComposition.BgPositioningTransform.AndroidValues;
 
-			// The render loop stores the transform, then clears its flag: each gesture waits for the one before to settle.
+			// The render loop stores the transform after each gesture: each gesture waits for the one before to settle.
 			Action<Action, Func<float [], bool>> gesture = (act, done) => {
 				act ();
 				Assert.True (host.WaitFor (() => done (values ()), 5000), string.Join (" ", values ()));
