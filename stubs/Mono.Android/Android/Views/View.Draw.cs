@@ -1,5 +1,5 @@
 // Stand-in for View.onDraw, View.invalidate and View.isAttachedToWindow of Mono.Android, which the app's
-// ImageViewZoomable and BaseActivity call (added by the screens issue). This host draws no views on a screen (a
+// ImageViewZoomable and BaseActivity call. This host draws no views on a screen (a
 // SurfaceView's posted frames are what it shows), so an invalidated view has no frame to redraw; onDraw of a plain
 // View draws nothing, as on Android.
 using Android.Graphics;
