@@ -17,10 +17,9 @@ namespace FriendBlender
 		public static AppStates CurrentProcessingState = AppStates.CompositionView;
 
 		/// <summary>
-		/// Lock object used across screens; its name does not match its use as a plain monitor
-		/// lock.
+		/// Lock taken while one screen starts the next and finishes itself.
 		/// </summary>
-		public static object Semaphore = new object();
+		public static object ActivityChangeLock = new object();
 				
 		#region tutorials
 		public static readonly Tutorial TutorialMainScreenEmpty;
@@ -73,11 +72,8 @@ namespace FriendBlender
 			txt = @"<h1>Save and share</h1>" +
 				"<p>your composition by tapping the <b>Save</b> button in the top right corner.</p>";
 			TutorialMainScreenExport = new Tutorial (txt, () => {
-				bool inserted = true;
-				// Comparing with true means a composition with at least one face inserted; null
-				// composition gives false.
 				return SharedStaticMemory.CurrentComposition != null && 
-					SharedStaticMemory.CurrentComposition.InsertedAtLeastOneFace == inserted;
+					SharedStaticMemory.CurrentComposition.InsertedAtLeastOneFace;
 			});
 			TutorialMainScreenExport.HidesWithTap = true;
 			TutorialMainScreenExport.ShowOnce = true;

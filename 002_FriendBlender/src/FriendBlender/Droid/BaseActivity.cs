@@ -319,7 +319,7 @@ namespace FriendBlender.Droid {
         }
 
         public  void StartNewActivity(AppStates newState) {
-            lock (SharedStaticMemory.Semaphore) {
+            lock (SharedStaticMemory.ActivityChangeLock) {
                 Intent intent = null;
                 switch (newState) {
                     case AppStates.FaceCropView:
