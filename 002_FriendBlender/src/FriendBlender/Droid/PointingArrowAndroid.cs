@@ -94,7 +94,7 @@ namespace FriendBlender.Droid
 			imageView.SetScaleType (Android.Widget.ImageView.ScaleType.CenterCrop);
 			parent.AddView (imageView);
 		}
-		public ViewStates Visibilty {
+		public ViewStates Visibility {
 			get{ return imageView.Visibility; }
 			set{ imageView.Visibility = value; }
 		}
