@@ -27,9 +27,9 @@ namespace FriendBlender.Droid
 		static float maskAr = 1;
 		static float previewScale = 0.7f;
 
-		ScaleGestureDetector s;
-		RotateGestureDetector r;
-		MoveGestureDetector m;
+		ScaleGestureDetector scaleDetector;
+		RotateGestureDetector rotateDetector;
+		MoveGestureDetector moveDetector;
 		bool needsProcessing, isActive;
 		Task renderTask;
 		myCanvasView canvasV;
@@ -125,10 +125,10 @@ namespace FriendBlender.Droid
 			FindViewById<GridView> (Resource.Id.recentFaces).Visibility = Composition.GetRecentFaces ().Count > 0 ? ViewStates.Visible : ViewStates.Invisible;
 
 			var tooltipView = FindViewById<RelativeLayout> (Resource.Id.tooltipViewFaceCrop);
-			var tooltimBtnNext = FindViewById<Button> (Resource.Id.tooltipNextBtn);
-			var tooltimBtnClose = FindViewById<Button> (Resource.Id.tooltipCloseBtn);
+			var tooltipBtnNext = FindViewById<Button> (Resource.Id.tooltipNextBtn);
+			var tooltipBtnClose = FindViewById<Button> (Resource.Id.tooltipCloseBtn);
 			var tooltipText = FindViewById<EditText> (Resource.Id.tooltipText);
-			BaseActivity.UpdateTooltipVisibility (tooltipView, tooltipText, tooltimBtnNext, tooltimBtnClose, AvailableTutorials, this.BaseContext, this.WindowManager.DefaultDisplay);
+			BaseActivity.UpdateTooltipVisibility (tooltipView, tooltipText, tooltipBtnNext, tooltipBtnClose, AvailableTutorials, this.BaseContext, this.WindowManager.DefaultDisplay);
 		}
 
 		protected override void OnSaveInstanceState (Bundle outState)
@@ -205,18 +205,18 @@ namespace FriendBlender.Droid
 						// sourceTransform under its lock, which the render thread takes while it
 						// clamps and draws it.
 						lock (sourceTransform) {
-							m.OnTouchEvent (MotionEvent.Obtain (e.Event));
+							moveDetector.OnTouchEvent (MotionEvent.Obtain (e.Event));
 							// Rotation needs two pointers, so it is fed only for two-finger events.
 							if (e.Event.PointerCount == 2)
-								r.OnTouchEvent (MotionEvent.Obtain (e.Event));
-							s.OnTouchEvent (MotionEvent.Obtain (e.Event));
+								rotateDetector.OnTouchEvent (MotionEvent.Obtain (e.Event));
+							scaleDetector.OnTouchEvent (MotionEvent.Obtain (e.Event));
 						}
 						needsProcessing = true;
 					}
 				});
 				// scale & translate
 				var sl = new ScaleListener ();
-				s = new ScaleGestureDetector (this, sl);
+				scaleDetector = new ScaleGestureDetector (this, sl);
 				sl.ScaleChanged += delegate(float newScale) {
 					var snapPoint = GetImgCenterInView ();
 					// Scaling is pivoted on the image center so the face stays in place while
@@ -225,7 +225,7 @@ namespace FriendBlender.Droid
 				};
 				// rotate
 				var rl = new RotateGestureDetector.RotateListener ();
-				r = new RotateGestureDetector (this, rl);
+				rotateDetector = new RotateGestureDetector (this, rl);
 				rl.RotationChanged += delegate(float newRotationDelta) {
 					var snapPoint = GetImgCenterInView ();
 					// Rotation delta is negated to match the on-screen gesture direction, pivoted
@@ -233,7 +233,7 @@ namespace FriendBlender.Droid
 					sourceTransform.PreRotate (-newRotationDelta, snapPoint.X, snapPoint.Y);
 				};
 				var ml = new MoveGestureDetector.MoveListener ();
-				m = new MoveGestureDetector (this, ml);
+				moveDetector = new MoveGestureDetector (this, ml);
 				ml.FocusChanged += delegate(global::Android.Graphics.PointF newFocusDelta) {
 					// Finger deltas are in view pixels; dividing by the view scale turns them into
 					// canvas bitmap pixels.

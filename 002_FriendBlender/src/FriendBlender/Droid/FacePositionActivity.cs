@@ -19,9 +19,9 @@ namespace FriendBlender.Droid
 	public class FacePositionActivity : BaseActivity
 	{
 
-		ScaleGestureDetector s;
-		RotateGestureDetector r;
-		MoveGestureDetector m;
+		ScaleGestureDetector scaleDetector;
+		RotateGestureDetector rotateDetector;
+		MoveGestureDetector moveDetector;
 
 		bool needsProcessing;
 		bool isActive;
@@ -172,17 +172,17 @@ namespace FriendBlender.Droid
 			// thread takes while it clamps and draws it.
 			canvasV.Touch += (object sender, View.TouchEventArgs e) => {
 				lock (bgTransform) {
-					m.OnTouchEvent (Android.Views.MotionEvent.Obtain(e.Event));
+					moveDetector.OnTouchEvent (Android.Views.MotionEvent.Obtain(e.Event));
 					if (e.Event.PointerCount == 2) {
-						r.OnTouchEvent (Android.Views.MotionEvent.Obtain(e.Event));
+						rotateDetector.OnTouchEvent (Android.Views.MotionEvent.Obtain(e.Event));
 					}
-					s.OnTouchEvent (Android.Views.MotionEvent.Obtain(e.Event));
+					scaleDetector.OnTouchEvent (Android.Views.MotionEvent.Obtain(e.Event));
 				}
 				needsProcessing = true;
 			};
 
 			var scaleListener = new ScaleListener ();
-			s = new ScaleGestureDetector (this, scaleListener);
+			scaleDetector = new ScaleGestureDetector (this, scaleListener);
 			scaleListener.ScaleChanged += ((newScale) => {
 				var center = GetImgCenterInView ();
 				// Scaling and rotation pivot on the image centre mapped through the inverse
@@ -191,14 +191,14 @@ namespace FriendBlender.Droid
 			});
 
 			var rotateListener = new RotateGestureDetector.RotateListener ();
-			r = new RotateGestureDetector (this, rotateListener);
+			rotateDetector = new RotateGestureDetector (this, rotateListener);
 			rotateListener.RotationChanged += ((newRotationDelta) => {
 				var center = GetImgCenterInView ();
 				bgTransform.PreRotate (-newRotationDelta, center.X, center.Y);
 			});
 
 			MoveGestureDetector.MoveListener moveListener = new MoveGestureDetector.MoveListener ();
-			m = new MoveGestureDetector (this, moveListener);
+			moveDetector = new MoveGestureDetector (this, moveListener);
 
 			moveListener.FocusChanged += ((newFocusDelta) => {
 				// Finger movement is in view pixels; dividing by the view's display scale and
