@@ -23,7 +23,6 @@ namespace FriendBlender.Droid
 	[Activity (Label = "FaceCropActivity", Theme = "@style/ThemeNewFriendBlenderApp")]
 	public class FaceCropActivity : BaseActivity
 	{
-		const int camIntentRequestCode = 5;
 		static float maskAr = 1;
 		static float previewScale = 0.7f;
 
@@ -173,7 +172,7 @@ namespace FriendBlender.Droid
 				var d = new DisplayMetrics ();
 				WindowManager.DefaultDisplay.GetMetrics (d);
 				// Reserves 48 dp per side, less 2 px, as border around the canvas.
-				Android.Graphics.Point size = SizeThatFits (maskAr, 48 * d.Density * 2 - 2);
+				Android.Graphics.Point size = SizeThatFits (maskAr, TOOLBAR_HEIGHT * d.Density * 2 - 2);
 				RelativeLayout.LayoutParams maskLayoutParams = new RelativeLayout.LayoutParams (size.X, size.Y); // Width, height
 				maskLayoutParams.AddRule (LayoutRules.CenterInParent);
 				canvasV.LayoutParameters = maskLayoutParams;

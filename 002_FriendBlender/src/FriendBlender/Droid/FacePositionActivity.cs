@@ -69,7 +69,7 @@ namespace FriendBlender.Droid
 			WindowManager.DefaultDisplay.GetMetrics (displayMetrics);
 			// The reserved height is two 48dp button bars minus two pixels; the bitmap is
 			// allocated at half the fitted size because previewScale is 0.5.
-			var canvasDimensions = SizeThatFits (-1, 48 * displayMetrics.Density * 2 - 2); // upper button + lower button + 1 pixel line
+			var canvasDimensions = SizeThatFits (-1, TOOLBAR_HEIGHT * displayMetrics.Density * 2 - 2); // upper button + lower button + 1 pixel line
             canvasV.Bmp = Bitmap.CreateBitmap ((int)(canvasDimensions.X * previewScale), (int)(canvasDimensions.Y * previewScale), Bitmap.Config.Argb8888);
 			Canvas myCanvas = new Canvas (canvasV.Bmp);
 
