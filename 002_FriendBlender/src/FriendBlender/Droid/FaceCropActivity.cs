@@ -179,7 +179,7 @@ namespace FriendBlender.Droid
 				canvasV.Visibility = ViewStates.Gone;
 
 				// create & position canvas
-				((ViewGroup)FindViewById<RelativeLayout> (Resource.Id.faceCropLayout)).AddView (canvasV);
+				FindViewById<RelativeLayout> (Resource.Id.faceCropLayout).AddView (canvasV);
 
 				// mask view & styling
 				ImageView maskView = FindViewById<ImageView> (Resource.Id.maskImg);
@@ -296,9 +296,9 @@ namespace FriendBlender.Droid
 						// If both output sides would be under 512 px, scale up so the smaller side
 						// reaches 512; e.g. a 400 px side gets a factor of 1.28.
 						if (finalSourceBmp.Height * maskAr * finalScale < 512 && finalSourceBmp.Height * finalScale < 512)
-							finalScale *= 512f / (float)Math.Min (finalSourceBmp.Height * maskAr * finalScale, finalSourceBmp.Height * finalScale);
+							finalScale *= 512f / Math.Min (finalSourceBmp.Height * maskAr * finalScale, finalSourceBmp.Height * finalScale);
 						else if (finalSourceBmp.Height * maskAr * MaxImageSize > 512f && finalSourceBmp.Height * finalScale > MaxImageSize)
-							finalScale *= MaxImageSize / (float)Math.Max (finalSourceBmp.Height * maskAr * finalScale, finalSourceBmp.Height * finalScale);
+							finalScale *= MaxImageSize / Math.Max (finalSourceBmp.Height * maskAr * finalScale, finalSourceBmp.Height * finalScale);
 						// Output width follows the mask aspect maskAr, matching the preview canvas
 						// built in loadFaceImg.
 						Bitmap finalBmp = Bitmap.CreateBitmap ((int)(finalSourceBmp.Height * maskAr * finalScale), (int)(finalSourceBmp.Height * finalScale), Bitmap.Config.Rgb565);

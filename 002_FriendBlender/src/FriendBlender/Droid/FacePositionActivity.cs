@@ -372,10 +372,10 @@ namespace FriendBlender.Droid
 			// The preview ran at previewScale, so translations are divided by it for full size,
 			// e.g. 40 px at 0.5 becomes 80 px.
 			bgTransform.PostTranslate (-cur.X, -cur.Y);
-			bgTransform.PostTranslate (cur.X * (float)(1) / previewScale, cur.Y * (float)(1) / previewScale);
+			bgTransform.PostTranslate (cur.X * 1 / previewScale, cur.Y * 1 / previewScale);
 			cur = Torlalor.Droid.BitmapHelper.CurrentTranslation (constFaceTransform);
 			constFaceTransform.PostTranslate (-cur.X, -cur.Y);
-			constFaceTransform.PostTranslate (cur.X * (float)(1) / previewScale, cur.Y * (float)(1) / previewScale);
+			constFaceTransform.PostTranslate (cur.X * 1 / previewScale, cur.Y * 1 / previewScale);
 
 			// load new bitmaps
 			bmpCurrentComp = Torlalor.Droid.BitmapHelper.FromFile (Composition.IMG_COMP_FINAL_URI, true, 1, Bitmap.Config.Argb8888);
